@@ -129,7 +129,7 @@ namespace Fenmenia.PXI.Analysis
             // Rejects a window that would run past the end of the arrays before any native call is
             // made. For example, offset 100 with length 50 needs at least 150 samples.
             if (((length) + (offset)) > iData.Length)
-                throw new AnalysisErrorException(MeasError.MEASERR_ARRAY_ACCESS_OUT_OF_BOUNDS);
+                throw new AnalysisErrorException(MeasError.InvalidInputParameter);
             // The length argument here is the end index, not the window size: offset 100 with
             // length 50 sends 150, and the library analyses samples 100 to 149.
             Utility.CheckError(Imports.af1xEvdoRDll_AnalyseWithOffset(Handle, nMeasurements, iData, qData, length + offset, offset));

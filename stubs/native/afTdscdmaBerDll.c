@@ -72,8 +72,8 @@ EXPORT int afTdscdmaBerDll_IQ_Key_Convert32(const int *data, int length, double 
 EXPORT int afTdscdmaBerDll_GetErrorMsgLength(void *h, int code, int *length) { *length = si_error_len(DLL, code); return 0; }
 EXPORT int afTdscdmaBerDll_GetErrorMsg(void *h, int code, char *buffer, int size) { si_error_msg(DLL, code, buffer, size); return 0; }
 
-EXPORT int afTdscdmaBerDll_GetMinSamplingFreq(void *h, int meas, double *f) { CHECK(h); *f = si_get(h, "MinSamplingFreq", meas); return 0; }
-EXPORT int afTdscdmaBerDll_RecommendedIQCaptureSize_Get(void *h, int *n) { CHECK(h); *n = (int)si_get(h, "RecommendedIQCaptureSize", 0); return 0; }
+EXPORT int afTdscdmaBerDll_GetMinSamplingFreq(void *h, int meas, double *f) { int r = si_result(h, SI_NO_RESULT_ANALYSIS); if (!r) *f = si_block_p(h); return r; }
+RESULT(RecommendedIQCaptureSize, int, si_block_n(h))
 SETGET(SamplingFreq, double)
 SETGET(BasicMidambleCode, int)
 SETGET(RefDataPatternType, int)

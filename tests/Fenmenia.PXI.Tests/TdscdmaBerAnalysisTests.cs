@@ -42,9 +42,6 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(1000, c.NumBitsToAnalyse);
 			Assert.Equal(-20f, c.BurstRisingEdgeThreshold);
 			Assert.Equal(-25f, c.BurstFallingEdgeThreshold);
-			c.GetMinSamplingFreq(TdscdmaBerMeasurement.BitErrorRate, out double min);
-			Assert.Equal(0, min);
-			Assert.Equal(0, c.RecommendedIQCaptureSize);
 		}
 
 		[Fact]
@@ -55,6 +52,9 @@ namespace Fenmenia.PXI.Tests
 			analyser.Analyse(TdscdmaBerMeasurement.BitErrorRate, i, q);
 			Assert.Equal(1000, analyser.Results.NumBitsAnalysed);
 			Assert.Equal(-10, analyser.Results.BitErrorRate, 3);
+			analyser.Configuration.GetMinSamplingFreq(TdscdmaBerMeasurement.BitErrorRate, out double min);
+			Assert.Equal(-10, min, 3);
+			Assert.Equal(1000, analyser.Configuration.RecommendedIQCaptureSize);
 			analyser.Analyse(TdscdmaBerMeasurement.BitErrorRate, i, q, 100);
 			Assert.Equal(900, analyser.Results.NumBlocksAnalysed);
 			analyser.Analyse(TdscdmaBerMeasurement.BitErrorRate, i, q, 100, 500);

@@ -70,7 +70,7 @@ namespace Fenmenia.PXI.Analysis {
             // samples in iData, or the call is refused before reaching native code.
             if (length + offset > iData.Length)
             {
-                throw new Fenmenia.PXI.Analysis.Common.AnalysisErrorException(Fenmenia.PXI.Analysis.Common.MeasError.AF_INPUT_DATA_TOO_SMALL);
+                throw new Fenmenia.PXI.Analysis.Common.AnalysisErrorException(Fenmenia.PXI.Analysis.Common.MeasError.InvalidInputParameter);
             }
             else
             {

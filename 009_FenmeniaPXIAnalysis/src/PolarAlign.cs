@@ -125,7 +125,7 @@ namespace Fenmenia.PXI.Analysis
             if ((length + offset) > iData.Length)
             {
                 // This throws before any native call is made.
-                throw new Common.AnalysisErrorException(Common.MeasError.FAIL_ARRAY_LENGTH);                
+                throw new Common.AnalysisErrorException(Common.MeasError.InvalidInputParameter);                
             }
             // The sum is passed as the buffer length, so the library sees the data ending at
             // offset + length. Offset 200 with length 1000 passes 1200, which covers indices 200

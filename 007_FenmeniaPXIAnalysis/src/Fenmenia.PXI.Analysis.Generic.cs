@@ -117,10 +117,10 @@ namespace Fenmenia.PXI.Analysis
 		{
 			// The upper end of the range must lie inside iData. For example, offset 100 and length
 			// 50 need at least 150 samples. The bound is checked here, before the native call, so
-			// an out-of-range request fails with MeasatChnNumExceedLimit.
+			// an out-of-range request fails with InvalidInputParameter.
 			if ((length + offset) > iData.Length)
 			{
-				throw new AnalysisErrorException(MeasError.MeasatChnNumExceedLimit);
+				throw new AnalysisErrorException(MeasError.InvalidInputParameter);
 			}
 			// The native call takes an end index rather than a count, so offset + length is passed
 			// as the array length. For offset 100 and length 50 it receives 150, and analysis

@@ -105,7 +105,7 @@ namespace Fenmenia.PXI.Analysis
 			// sample.
 			if ((length+offset)>iData.Length)
 			{
-				throw new AnalysisErrorException(MeasError.E_ERROR_ARRAY_SIZE);
+				throw new AnalysisErrorException(MeasError.InvalidInputParameter);
 			}
 			// The native call takes offset+length as the array length and starts at offset, so it
 			// analyses exactly length samples. For example, offset 100 and length 400 pass 500,

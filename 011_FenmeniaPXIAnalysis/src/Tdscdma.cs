@@ -102,10 +102,10 @@ namespace Fenmenia.PXI.Analysis
 		public void Analyse(TdscdmaMeasurement nMeasurements, float[] iData, float[] qData, int offset, int length)
 		{
 			// The end of the analysed window is offset plus length, so for offset 100 and length
-			// 400 iData needs at least 500 samples; a shorter array fails with ARR_INSUF before
-			// the native call.
+			// 400 iData needs at least 500 samples; a shorter array fails with InvalidInputParameter
+			// before the native call.
 			if (length + offset > iData.Length)
-				throw new AnalysisErrorException(MeasError.ARR_INSUF);
+				throw new AnalysisErrorException(MeasError.InvalidInputParameter);
 			// The count passed is the end index, not the length: offset 100 and length 400 pass
 			// 500 and 100, matching the convention of the overload without a length.
 			Utility.CheckError(Imports.afTdscdmaDll_AnalyseWithOffset(this.Handle, nMeasurements, iData, qData, length + offset, offset));

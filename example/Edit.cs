@@ -11,23 +11,13 @@ namespace Fenmenia.PXI.Example
 {
 	static partial class Program
 	{
-		/// <summary>A struct such as a plug-in defines, with its text form.</summary>
-		[TypeConverter(typeof(ExpandableObjectConverter))]
-		public struct Point : ICloneable
-		{
-			private double frequencyHz;
-			private afPt_DevicePortType_t port;
-			public double FrequencyHz { get { return frequencyHz; } set { frequencyHz = value; } }
-			public afPt_DevicePortType_t Port { get { return port; } set { port = value; } }
-			public override string ToString() { return StructHelper.ConvertStructToString(this); }
-			public static Point Parse(string s) { return (Point)StructHelper.ConvertStringToStruct(s, typeof(Point)); }
-			object ICloneable.Clone() { return MemberwiseClone(); }
-		}
-
-		/// <summary>The structs that edit can show, by name.</summary>
+		/// <summary>One struct of each Maestro UI plug-in, by plug-in name.</summary>
 		static readonly Dictionary<string, Type> Editable = new Dictionary<string, Type>
 		{
-			{ "point", typeof(Point) },
+			{ "bluetooth", typeof(Fenmenia.PXI.Maestro.UI.Bluetooth.afPtBluetooth_DetectedBitPattern_t) },
+			{ "umtsdownlink", typeof(Fenmenia.PXI.Maestro.UI.UmtsDownlink.afPtUmtsDownlink_SpectrumMaskPoint_t) },
+			{ "wlan", typeof(Fenmenia.PXI.Maestro.UI.WLan.afPtWLan_Complex_Polar_t) },
+			{ "lteuplink", typeof(Fenmenia.PXI.Maestro.UI.LteUplink.afPtLteUplink_AclrConfig_t) },
 		};
 
 		/// <summary>The host's object that the grid shows: one property that opens the ObjectEditor.</summary>
@@ -70,8 +60,9 @@ namespace Fenmenia.PXI.Example
 			return items;
 		}
 
-		/// <summary>edit &lt;struct&gt; [text]: shows the struct in a PropertyGrid, opens its ObjectEditor the way the grid's
-		/// "..." button does, presses OK after a while and prints the struct.</summary>
+		/// <summary>edit [plug-in] [text]: shows a struct of the plug-in (bluetooth, umtsdownlink, wlan, lteuplink) in a
+		/// PropertyGrid, opens its ObjectEditor the way the grid's "..." button does, presses OK after a while and prints
+		/// the struct.</summary>
 		[Command("edit")]
 		static void Edit(string[] args)
 		{

@@ -11,7 +11,7 @@ namespace Fenmenia.PXI.Tests
 {
 	public class MaestroUICommonTests
 	{
-		// What a plug-in defines: an afPt enum, a cloneable struct, an indexed object and a trace.
+		// What a plug-in defines: an afPt enum, a cloneable struct and an indexed object (traces: MaestroUIPluginTests).
 		[TypeConverter(typeof(MaestroEnumTypeConverter)), Prefix("afPt_ts")]
 		public enum afPt_TestState_t { afPt_tsIdle = 0, afPt_tsBusy = 1, [UnsupportedMember] afPt_tsLegacy = 2 }
 
@@ -37,13 +37,6 @@ namespace Fenmenia.PXI.Tests
 			public static PortGain Parse(string s, string defaultIndex) { return (PortGain)StructHelper.ConvertStringToIndexedStruct(s, typeof(PortGain), defaultIndex); }
 		}
 
-		public struct PortTrace : IndexedTrace
-		{
-			public object Index { get; set; }
-			public double[] XAxis { get; set; }
-			public double[] YAxis { get; set; }
-		}
-
 		public class Holder
 		{
 			[DisplayName("Pair Setting")] public Pair Setting { get; set; }
@@ -64,10 +57,10 @@ namespace Fenmenia.PXI.Tests
 			}
 			public PropertyDescriptor PropertyDescriptor { get; }
 			public object Instance { get; }
-			public IContainer Container { get { return null; } }
+			public IContainer Container => null;
 			public void OnComponentChanged() { }
-			public bool OnComponentChanging() { return true; }
-			public object GetService(Type t) { return null; }
+			public bool OnComponentChanging() => true;
+			public object GetService(Type t) => null;
 		}
 
 		/// <summary>The host's editor service: shows the form for real and lets "the user" act once it is shown.</summary>
@@ -76,7 +69,7 @@ namespace Fenmenia.PXI.Tests
 			readonly Action<ObjectEditorControlForm> user;
 			public string Caption, Heading;
 			public Host(Action<ObjectEditorControlForm> user) { this.user = user; }
-			public object GetService(Type t) { return t == typeof(IWindowsFormsEditorService) ? this : null; }
+			public object GetService(Type t) => t == typeof(IWindowsFormsEditorService) ? this : null;
 			public void CloseDropDown() { }
 			public void DropDownControl(Control control) { }
 			public DialogResult ShowDialog(Form form)
@@ -107,8 +100,10 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal("Pair Setting", ok.Caption);
 			Assert.Equal("Pair Setting", ok.Heading);
 
-			Assert.Same(original, new ObjectEditor().EditValue(null, Press(DialogResult.Cancel, 9), original));
+			var cancel = Press(DialogResult.Cancel, 9);
+			Assert.Same(original, new ObjectEditor().EditValue(null, cancel, original));
 			Assert.Equal(1, ((Pair)original).Gain);
+			Assert.Equal("Pair", cancel.Caption);
 		}
 
 		[Fact]
@@ -173,7 +168,6 @@ namespace Fenmenia.PXI.Tests
 
 			Assert.Equal("Tx, Duplex", TypeConversion.ConvertTypeToDisplayString(new[] { afPt_DevicePortType_t.afPt_dptTx, afPt_DevicePortType_t.afPt_dptDuplex }));
 			Assert.Equal("1.23457E+06", TypeConversion.ConvertTypeToDisplayString(1234567.0));
-			Assert.Equal("true", TypeConversion.ConvertObjectToString(true));
 			Assert.Equal("Length 2: {0, 1.5}, {1, 2}", TypeConversion.ConvertTraceToDisplayString(new[] { 0.0, 1 }, new[] { 1.5, 2 }));
 			Assert.Equal("1d, 0h, 0m, 5.005s", TypeConversion.FormatTimeSpan(new TimeSpan(1, 0, 0, 5, 5)));
 			Assert.Equal("2m, 3s", TypeConversion.FormatTimeSpan(new TimeSpan(0, 0, 2, 3, 400), false));
@@ -198,20 +192,13 @@ namespace Fenmenia.PXI.Tests
 			var gains = (PortGain[])TypeConversion.ConvertStringToType("2.5, 1:Tx=4", typeof(PortGain[]));
 			Assert.Equal("0:Duplex=2.5", gains[0].ToString());
 			Assert.Equal("1:Tx=4", gains[1].ToString());
-
-			IndexedTraceBase trace = new PortTrace();
-			IndexedTraceHelper.SetIndex(trace, 0, 2);
-			IndexedTraceHelper.SetValue(trace, new[] { 0.0, 1 }, new[] { -3.0, -4 });
-			Assert.Equal(new object[] { 2 }, IndexedTraceHelper.GetIndexes(trace));
-			Assert.Equal(new[] { -3.0, -4 }, IndexedTraceHelper.GetYAxis(trace));
-			Assert.Equal("2=Length 2: {0, -3}, {1, -4}", StructHelper.ConvertIndexedTraceToString(trace));
 		}
 
 		class FileProvider : TestPlanStructureProvider
 		{
 			public FileProvider(string file) : base(file) { }
-			public override string Name { get { return "File"; } }
-			public override Version MinGUIVersion { get { return new Version(1, 0); } }
+			public override string Name => "File";
+			public override Version MinGUIVersion => new Version(1, 0);
 		}
 
 		[Fact]

@@ -127,7 +127,7 @@ namespace Fenmenia.PXI.Analysis
             // offset 100 and length 500, a 550-sample array is rejected and a 600-sample array is
             // accepted.
             if (length + offset > iData.Length)
-                throw new AnalysisCommon.AnalysisErrorException(AnalysisCommon.MeasError.MEASERR_INVALID_PARAMETERS);
+                throw new AnalysisCommon.AnalysisErrorException(AnalysisCommon.MeasError.InvalidInputParameter);
             // The library takes the index one past the last sample rather than a count. With
             // offset 100 and length 500, it receives 600 and analyses samples 100 to 599.
             Utility.CheckError(Imports.afBluetoothDll_AnalyseWithOffset(Handle, nMeasurements, iData, qData, length + offset, offset));

@@ -55,7 +55,7 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(18, properties.Length);
 			// a distinct value per property, so that a value stored under another's name shows
 			Func<int, object> value = k => properties[k].PropertyType.IsEnum
-				? Enum.ToObject(properties[k].PropertyType, 1 + k % 3) : Convert.ChangeType(k + 1.25, properties[k].PropertyType);
+				? Enum.GetValues(properties[k].PropertyType).Cast<object>().Last() : Convert.ChangeType(k + 1.25, properties[k].PropertyType);
 			for (int k = 0; k < properties.Length; k++)
 				properties[k].SetValue(configuration, value(k));
 			for (int k = 0; k < properties.Length; k++)

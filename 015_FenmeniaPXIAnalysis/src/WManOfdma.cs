@@ -80,7 +80,7 @@ namespace Fenmenia.PXI.Analysis
             // 1000 need at least 1100 samples. Negative values are not checked here.
             if ((length + offset) > iData.Length)
             {
-                throw new Common.AnalysisErrorException(Common.MeasError.OfdmaInvalidNumCaptureSamples);
+                throw new Common.AnalysisErrorException(Common.MeasError.InvalidInputParameter);
             }
 
             // The count passed is offset plus length, not length, because the native call treats

@@ -21,15 +21,27 @@ namespace Fenmenia.PXI.Tests
 
 	/// <summary>
 	/// Runs code in a fresh AppDomain, where a library's one-time DLL load (path and version check)
-	/// has not happened yet. The action must capture nothing; exceptions cross back to the caller.
+	/// has not happened yet. The action must capture nothing. The library's and xunit's exceptions
+	/// are not serializable, so a failure inside comes back as an Exception carrying its type and text.
 	/// </summary>
 	static class Isolated
 	{
+		[Serializable]
+		sealed class Runner
+		{
+			public CrossAppDomainDelegate Action;
+			public void Run()
+			{
+				try { Action(); }
+				catch (Exception e) { throw new Exception(e.GetType().FullName + ": " + e.Message + Environment.NewLine + e.StackTrace); }
+			}
+		}
+
 		public static void Run(CrossAppDomainDelegate action)
 		{
 			var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ShadowCopyFiles = "false" };
 			AppDomain domain = AppDomain.CreateDomain("isolated", null, setup);
-			try { domain.DoCallBack(action); }
+			try { domain.DoCallBack(new Runner { Action = action }.Run); }
 			finally { AppDomain.Unload(domain); }
 		}
 	}

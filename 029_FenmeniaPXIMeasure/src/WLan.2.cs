@@ -3,8 +3,6 @@ using Fenmenia.PXI.Components;
 
 namespace Fenmenia.PXI.Measure
 {
-	using BaseMeasurement = Common.BaseMeasurement;
-	using BaseMeasurement2 = Common.BaseMeasurement2;
 	using ResultClassAttribute = Common.Private.ResultClassAttribute;
 	using ResultClassType = Common.Private.ResultClassType;
 	using ResultIndexAttribute = Common.Private.ResultIndexAttribute;
@@ -2077,15 +2075,15 @@ namespace Fenmenia.PXI.Measure
 	internal delegate void afMeasureWLan_MIMO_SwitchPort_Handler_t(IntPtr userData, int port);
 	internal delegate void afMeasureWLan_MIMO_SwitchAntenna_Handler_t(IntPtr userData, int antenna);
 	/// <summary>
-	/// The native GetLoss callbacks return void, so the float loss from the public handlers has to
-	/// be passed back to the driver by other means.
+	/// The native GetLoss callbacks return the loss that the public handlers give, as the
+	/// single-input afMeasure_GetLoss_Handler_t does.
 	/// </summary>
-	internal delegate void afMeasureWLan_MIMO_GetLoss_Handler_t(IntPtr userData, int port, double frequency);
+	internal delegate float afMeasureWLan_MIMO_GetLoss_Handler_t(IntPtr userData, int port, double frequency);
 	/// <summary>
 	/// This is the per-digitizer form of the GetLoss callback, adding a digitizer index ahead of
 	/// port and frequency.
 	/// </summary>
-	internal delegate void afMeasureWLan_MIMO_Digitizer_GetLoss_Handler_t(IntPtr userData, int digitizerIndex, int port, double frequency);
+	internal delegate float afMeasureWLan_MIMO_Digitizer_GetLoss_Handler_t(IntPtr userData, int digitizerIndex, int port, double frequency);
 	/// <summary>
 	/// progress and files are raw counts passed by the native side while ARB files are being
 	/// handled.

@@ -10,7 +10,7 @@ namespace Fenmenia.PXI.Measure
     /// <summary>
     /// This class contains captured I-Q data, filtered or unfitered
     /// </summary>
-	[ResultClass(ResultClassType.Collection)]
+	[ResultClass(ResultClassType.Standard)]
 	public class WLanCaptureData: WLanBase
 	{
 		internal WLanCaptureData(WLanBase parent, IntPtr objectHandle): base (parent, objectHandle)

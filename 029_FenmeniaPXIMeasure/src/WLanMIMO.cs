@@ -104,14 +104,15 @@ namespace Fenmenia.PXI.Measure
         /// Called from the driver with the user data given at install time; that user data is
         /// converted back to the object passed as null above.
         /// </summary>
-        private void OnGetLossHandler(IntPtr userData, int antenna, double frequency)
+        private float OnGetLossHandler(IntPtr userData, int antenna, double frequency)
         {
             // Guards against a callback that arrives after all managed handlers have been removed
             // but before the driver is told.
             if (getLossHandler != null)
             {
-                getLossHandler(this, new WLanMIMOGetLossEventArgs(antenna, frequency, ConvertIntPtrToUserObject(userData)));
+                return getLossHandler(this, new WLanMIMOGetLossEventArgs(antenna, frequency, ConvertIntPtrToUserObject(userData)));
             }
+            return 0.0f;
         }
 
 
@@ -148,12 +149,13 @@ namespace Fenmenia.PXI.Measure
             }
         }
 
-        private void OnDigitizerGetLossHandler(IntPtr userData, int digitizerId, int port, double frequency)
+        private float OnDigitizerGetLossHandler(IntPtr userData, int digitizerId, int port, double frequency)
         {
             if (digitizerGetLossHandler != null)
             {
-                digitizerGetLossHandler(this, new WLanMIMODigitizerGetLossEventArgs(digitizerId, port, frequency, ConvertIntPtrToUserObject(userData)));
+                return digitizerGetLossHandler(this, new WLanMIMODigitizerGetLossEventArgs(digitizerId, port, frequency, ConvertIntPtrToUserObject(userData)));
             }
+            return 0.0f;
         }
 
 

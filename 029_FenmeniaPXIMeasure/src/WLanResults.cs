@@ -10,7 +10,7 @@ namespace Fenmenia.PXI.Measure
 	/// Handle, so each read makes a native call and nothing is held here except the two lazy
 	/// collections.
 	/// </summary>
-	[ResultClass(ResultClassType.Measurement)]
+	[ResultClass(ResultClassType.Standard)]
 	public class WLanResults : WLanBase
 	{
 		/// <summary>
@@ -1061,7 +1061,7 @@ namespace Fenmenia.PXI.Measure
 		/// <summary>
 		/// Returns the CRC status of the VHT-SIG-A field for the first detected burst in the demodulated waveform 
 		/// </summary>
-		[WLanResult("ModAccVhtSigACrcStatus", WLanMeasId.ModAccHtSigCrcStatus, false)]
+		[WLanResult("ModAccVhtSigACrcStatus", WLanMeasId.ModAccVhtSigACrcStatus, false)]
 		public Boolean ModAccVhtSigACrcStatus
 		{	
 			get { 

@@ -13,7 +13,7 @@ namespace Fenmenia.PXI.Measure
     /// 802.11 A/B/G/J/P WLan Modulation Accuracy measurement results, per analysed data stream (only one stream
     /// is supported when not using MIMO, but up to 4 individual streams are analysed when MIMO is used)
     /// </summary>
-	[ResultClass(ResultClassType.Return)]
+	[ResultClass(ResultClassType.Standard)]
 	public class WLanStream: WLanBase
 	{
 		/// <summary>

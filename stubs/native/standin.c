@@ -409,3 +409,20 @@ int si_capture_save(void *h, const char *path)
     fclose(f);
     return 0;
 }
+
+void si_reset(void *h)
+{
+    object *o = find(h);
+    entry *e;
+    if (!o)
+        return;
+    for (e = o->entries; e; e = e->next) {
+        e->value = 0;
+        free(e->array);
+        e->array = NULL;
+        e->count = 0;
+        free(e->text);
+        e->text = NULL;
+    }
+    o->has = o->n = 0;
+}

@@ -92,5 +92,7 @@ void si_set_centre(void *h, int paramId, double frequency);
 int si_measure_start(void *h);
 int si_measure_abort(void *h); /* calls the "Aborted" callback */
 int si_capture_save(void *h, const char *path);
+/* forgets every value, array and string set on the object and its block; kept callbacks stay */
+void si_reset(void *h);
 
 #endif

@@ -41,25 +41,25 @@ namespace Fenmenia.PXI.Measure
                 CheckError(err);
                 bool v = true;
 
-                if (version.Major < ver[0])
+                if (version.Major > ver[0])
                 {
                     v = false;
                 }
                 else if (version.Major == ver[0])
                 {
-                    if (version.Minor < ver[1])
+                    if (version.Minor > ver[1])
                     {
                         v = false;
                     }
                     else if (version.Minor == ver[1])
                     {
-                        if (version.Build < ver[2])
+                        if (version.Build > ver[2])
                         {
                             v = false;
                         }
                         else if (version.Build == ver[2])
                         {
-                            if (version.Revision < ver[3])
+                            if (version.Revision > ver[3])
                             {
                                 v = false;
                             }

@@ -7,7 +7,7 @@ namespace Fenmenia.PXI.Measure
 	/// <summary>
 	///	Stores captured I/Q data.
 	/// </summary>
-	[ResultClass(ResultClassType.CaptureData)]
+	[ResultClass(ResultClassType.Standard)]
 	public class _1xEvdoRCaptureData : _1xEvdoRBase
 	{
 		/// <summary>

@@ -434,4 +434,16 @@ namespace Fenmenia.PXI.Measure
 		/// </summary>
 		ManualDecode = 1,
 	}
+
+
+	/// <summary>
+	/// _1xEvdoRWarning: this library's warning codes, from 0x4000 on.
+	/// </summary>
+	public enum _1xEvdoRWarning : int
+	{
+		/// <summary>
+		/// MeasurementNotSynchronised (0x4000).
+		/// </summary>
+		MeasurementNotSynchronised = 0x4000,
+	}
 }

@@ -3,7 +3,7 @@ using Fenmenia.PXI.Measure.Common;
 
 namespace Fenmenia.PXI.Measure
 {
-    [Fenmenia.PXI.Measure.Common.Private.ResultClass(Fenmenia.PXI.Measure.Common.Private.ResultClassType.Single)]
+    [Fenmenia.PXI.Measure.Common.Private.ResultClass(Fenmenia.PXI.Measure.Common.Private.ResultClassType.Standard)]
     public class _1xEvdoRResults: _1xEvdoRBase
 	{
         /// <summary>

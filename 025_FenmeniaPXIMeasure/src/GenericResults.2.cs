@@ -9,7 +9,7 @@ namespace Fenmenia.PXI.Measure
     /// Result object for audio analysis. Each result is reached through a per-channel collection,
     /// so callers write results.Snr[GenericAudioChannel.Left].
     /// </summary>
-    [ResultClass(ResultClassType.StandardResult)]
+    [ResultClass(ResultClassType.Standard)]
     public class GenericAudioResults : GenericBase
     {
         #region Construction
@@ -325,7 +325,7 @@ namespace Fenmenia.PXI.Measure
     /// FM deviation results. Each figure has a plain property and a GetX(ResultType) method that
     /// share the same result name and id but differ in the last attribute flag.
     /// </summary>
-    [ResultClass(ResultClassType.StandardResult)]
+    [ResultClass(ResultClassType.Standard)]
     public class GenericFMResults : GenericBase
     {
         #region Construction
@@ -423,7 +423,7 @@ namespace Fenmenia.PXI.Measure
     /// <summary>
     /// Captured IQ data and its acquisition metadata, read from the native capture object.
     /// </summary>
-    [ResultClass(ResultClassType.StandardResult)]
+    [ResultClass(ResultClassType.Standard)]
     public class GenericCaptureData : GenericBase
     {
         #region Construction

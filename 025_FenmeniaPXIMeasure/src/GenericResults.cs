@@ -3,11 +3,11 @@ using System;
 namespace Fenmenia.PXI.Measure
 {
     /// <summary>
-    /// Marks this class as a basic result set. Each result below carries its own name and
+    /// Marks this class as a standard result set. Each result below carries its own name and
     /// measurement id through GenericResultAttribute, and the boolean flag on that attribute is
     /// true only on the overloads that take a ResultType.
     /// </summary>
-    [Fenmenia.PXI.Measure.Common.Private.ResultClassAttribute(Common.Private.ResultClassType.Basic)]
+    [Fenmenia.PXI.Measure.Common.Private.ResultClassAttribute(Common.Private.ResultClassType.Standard)]
     public class GenericResults : GenericBase
     {
         /// <summary>

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using Fenmenia.PXI.Measure.Common;
 using Fenmenia.PXI.Measure.Common.Private;
-using Fenmenia.PXI.Measure.Tdscdma;
+using static Fenmenia.PXI.Measure.Tdscdma;
 
 
 namespace Fenmenia.PXI.Measure
@@ -10,7 +10,7 @@ namespace Fenmenia.PXI.Measure
     /// <summary>
     /// This class provides Tdscdma measurement results functionality
     /// </summary>
-    [ResultClass(ResultClassType.Type0)]
+    [ResultClass(ResultClassType.Standard)]
     public class TdscdmaResults : TdscdmaBase
     {
         /// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Fenmenia.PXI.Measure.Common;
 using Fenmenia.PXI.Measure.Common.Private;
-using Fenmenia.PXI.Components.Interface;
 
 namespace Fenmenia.PXI.Measure
 {
@@ -422,7 +421,7 @@ namespace Fenmenia.PXI.Measure
 	 * classes
 	 */
 
-	[ResultClass(ResultClassType.None)]
+	[ResultClass(ResultClassType.Standard)]
 	public class TdscdmaCaptureData : TdscdmaBase
 	{
 		internal TdscdmaCaptureData(TdscdmaBase parent, IntPtr objectHandle) : base(parent, objectHandle) {}

@@ -42,7 +42,7 @@ namespace Fenmenia.PXI.Maestro.UI.Common
 
             Panel buttonPanel = new Panel();
             buttonPanel.Dock = DockStyle.Bottom;
-            buttonPanel.Height = 40;
+            buttonPanel.Size = new Size(390, 40);
             buttonPanel.Controls.Add(okButton);
             buttonPanel.Controls.Add(cancelButton);
 

@@ -9,6 +9,8 @@ using Xunit;
 
 namespace Fenmenia.PXI.Tests
 {
+	// Windows Forms under Mono is not safe to drive from two threads at once: the form tests share one collection.
+	[Collection("Forms")]
 	public class MaestroUICommonTests
 	{
 		// What a plug-in defines: an afPt enum, a cloneable struct and an indexed object (traces: MaestroUIPluginTests).

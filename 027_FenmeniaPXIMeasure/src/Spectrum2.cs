@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Text;
 using Fenmenia.PXI.Measure.Common;
 using Fenmenia.PXI.Measure.Common.Private;
 using Fenmenia.PXI.Measure;
@@ -397,12 +398,370 @@ namespace Fenmenia.PXI.Measure
 	#endregion
 	#endregion
 
+	#region Spectrum2 Class
+	/// <summary>
+	/// The Spectrum2 measurement: loads the native library, owns the measurement object and hands
+	/// out its Measurement and Results, which share its handle.
+	/// </summary>
+	public class Spectrum2 : Spectrum2Base
+	{
+		#region Constructors
+		public Spectrum2() : this( null, null ) { }
+		public Spectrum2( string path ) : this( path, null ) { }
+		public Spectrum2( Version version ) : this( null, version ) { }
+		/// <summary>
+		/// The library must be loaded before any import is called, so the base starts with a zero
+		/// handle and receives the real one only after CreateObject succeeds. A null path or
+		/// version is passed through to LoadDLL.
+		/// </summary>
+		public Spectrum2( string path, Version version ) : base( null, IntPtr.Zero )
+		{
+			Utility.LoadDLL( path, version );
+
+			IntPtr handle;
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_CreateObject( out handle ) );
+			SetHandle( handle );
+		}
+		#endregion
+
+		#region Methods
+		public Version GetVersion()
+		{
+			// Filled by the library in the order major, minor, build, revision.
+			int[] version = new int[4];
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_GetVersion( version ) );
+			return new Version( version[0], version[1], version[2], version[3] );
+		}
+
+		public void Reset()
+		{
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_Reset( Handle ) );
+		}
+
+		public void AssignDigitizerByResource( String pLOResourceString, String pRFResourceString, bool freqStandardIsInternal )
+		{
+			// The library receives -1 for true and 0 for false.
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_AssignDigitizerByResource( Handle, pLOResourceString, pRFResourceString, freqStandardIsInternal ? -1 : 0 ) );
+		}
+		public void AssignDigitizerByInstance( IntPtr digitizerHandle )
+		{
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_AssignDigitizerByInstance( Handle, digitizerHandle ) );
+		}
+		public void AssignDigitizerByInstance( Fenmenia.PXI.Components.Common.IDigitizerHandle digitizer )
+		{
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_AssignDigitizerByInstance( Handle, digitizer.GetHandle() ) );
+		}
+		public void UnassignDigitizerByInstance()
+		{
+			IntPtr digitizerHandle;
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_UnassignDigitizerByInstance( Handle, out digitizerHandle ) );
+		}
+
+		public static String GetErrorMsg( Spectrum2Error nErrorCode )
+		{
+			return GetErrorMsg( (int)nErrorCode );
+		}
+		public static String GetErrorMsg( MeasureError nErrorCode )
+		{
+			return GetErrorMsg( (int)nErrorCode );
+		}
+		public static String GetErrorMsg( MeasureWarning nErrorCode )
+		{
+			return GetErrorMsg( (int)nErrorCode );
+		}
+		/// <summary>
+		/// Throws when the library is not loaded. Use GetErrorMsgInternal on paths that must not
+		/// throw.
+		/// </summary>
+		public static String GetErrorMsg( int nErrorCode )
+		{
+			if ( !Utility.DllLoaded ) throw new MeasurementException( "Measurement Library DLL not loaded" );
+			int length;
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_GetErrorMsgLength( IntPtr.Zero, nErrorCode, out length ) );
+			StringBuilder s = new StringBuilder( length + 1 );
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_GetErrorMsg( IntPtr.Zero, nErrorCode, s, length ) );
+			return s.ToString();
+		}
+		/// <summary>
+		/// Never throws. A negative status from either native call, or an unloaded library, gives
+		/// "Error Code: N" instead.
+		/// </summary>
+		internal static String GetErrorMsgInternal( int nErrorCode )
+		{
+			if ( Utility.DllLoaded )
+			{
+				int length;
+				long status = Imports.afMeasureSpectrum2Dll_GetErrorMsgLength( IntPtr.Zero, nErrorCode, out length );
+				if ( status >= 0 )
+				{
+					StringBuilder s = new StringBuilder( length + 1 );
+					status = Imports.afMeasureSpectrum2Dll_GetErrorMsg( IntPtr.Zero, nErrorCode, s, length );
+					if ( status >= 0 )
+						return s.ToString();
+				}
+			}
+			return String.Format( "Error Code: {0}", nErrorCode );
+		}
+
+		public void StartMeasurement()
+		{
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_Start( Handle ) );
+		}
+		public void AbortMeasurement()
+		{
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_Abort( Handle ) );
+		}
+
+		public Spectrum2Results GetResultsSet()
+		{
+			IntPtr handle;
+			Utility.CheckError( Imports.afMeasureSpectrum2Dll_ResultsSet_Get( Handle, out handle ) );
+			// A new wrapper on every call, around the handle the library returns for the results
+			// set.
+			return new Spectrum2Results( this, handle );
+		}
+		#endregion
+
+		#region Properties
+		public RunMode RunMode
+		{
+			get
+			{
+				RunMode runMode;
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_RunMode_Get( Handle, out runMode ) );
+				return runMode;
+			}
+			set
+			{
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_RunMode_Set( Handle, value ) );
+			}
+		}
+		public bool ResultsAvailable
+		{
+			get
+			{
+				int available;
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_ResultsAvailable_Get( Handle, out available ) );
+				return available != 0;
+			}
+		}
+		public bool NewResultsAvailable
+		{
+			get
+			{
+				int available;
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_NewResultsAvailable_Get( Handle, out available ) );
+				return available != 0;
+			}
+		}
+		public bool RFReferenceLocked
+		{
+			get
+			{
+				int locked;
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_RFReferenceLocked_Get( Handle, out locked ) );
+				return locked != 0;
+			}
+		}
+		public bool DigitizerReferenceLocked
+		{
+			get
+			{
+				int locked;
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_DigitizerReferenceLocked_Get( Handle, out locked ) );
+				return locked != 0;
+			}
+		}
+		public IntPtr FenmeniaPrivateData
+		{
+			set
+			{
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_FenmeniaPrivateData_Set( Handle, value ) );
+			}
+		}
+		private IntPtr TestInterface
+		{
+			get
+			{
+				IntPtr data;
+				Utility.CheckError( Imports.afMeasureSpectrum2Dll_TestInterface_Get( Handle, out data ) );
+				return data;
+			}
+		}
+
+		private Spectrum2Measurement measurement = null;
+		public Spectrum2Measurement Measurement
+		{
+			get
+			{
+				// Created on first access; it shares this object's handle.
+				if ( measurement == null )
+					measurement = new Spectrum2Measurement( this, Handle );
+				return measurement;
+			}
+		}
+		private Spectrum2Results results = null;
+		public Spectrum2Results Results
+		{
+			get
+			{
+				// Created on first access and wraps this object's own handle, unlike
+				// GetResultsSet.
+				if ( results == null )
+					results = new Spectrum2Results( this, Handle );
+				return results;
+			}
+		}
+		#endregion
+
+		#region Events
+		// The native callbacks are kept in fields so that they stay reachable while the library
+		// holds them; each is created once and installed for the first subscriber only.
+		private afMeasure_Aborted_Handler_t measurementAbortedHandler = null;
+		private afMeasure_ResultsAvailable_Handler_t measurementResultsAvailableHandler = null;
+		private afMeasure_GetLoss_Handler_t getInputLossHandler = null;
+		private MeasurementAbortedHandler measurementAborted = null;
+		private MeasurementResultsAvailableHandler measurementResultsAvailable = null;
+		private GetLossHandler getInputLoss = null;
+		private Spectrum2WarningHandler warningHandler = null;
+
+		public event MeasurementAbortedHandler MeasurementAborted
+		{
+			add
+			{
+				if ( measurementAbortedHandler == null )
+					measurementAbortedHandler = new afMeasure_Aborted_Handler_t( OnMeasurementAborted );
+				bool first = measurementAborted == null;
+				measurementAborted += value;
+				if ( first )
+					Utility.CheckError( Imports.afMeasureSpectrum2Dll_InstallMeasAbortedCallback( Handle, measurementAbortedHandler, ConvertUserObjectToIntPtr( null ) ) );
+			}
+			remove
+			{
+				measurementAborted -= value;
+				// Installing null detaches the native callback once the last subscriber has gone.
+				if ( measurementAborted == null )
+					Utility.CheckError( Imports.afMeasureSpectrum2Dll_InstallMeasAbortedCallback( Handle, null, ConvertUserObjectToIntPtr( null ) ) );
+			}
+		}
+		private void OnMeasurementAborted( IntPtr userData )
+		{
+			if ( measurementAborted != null )
+				measurementAborted( this, new MeasurementAbortedEventArgs( ConvertIntPtrToUserObject( userData ) ) );
+		}
+
+		public event MeasurementResultsAvailableHandler ResultsSetAvailable
+		{
+			add
+			{
+				if ( measurementResultsAvailableHandler == null )
+					measurementResultsAvailableHandler = new afMeasure_ResultsAvailable_Handler_t( OnMeasurementResultsAvailable );
+				bool first = measurementResultsAvailable == null;
+				measurementResultsAvailable += value;
+				if ( first )
+					Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_InstallResultsAvailableCallback( Handle, measurementResultsAvailableHandler, ConvertUserObjectToIntPtr( null ) ) );
+			}
+			remove
+			{
+				measurementResultsAvailable -= value;
+				if ( measurementResultsAvailable == null )
+					Utility.CheckError( Imports.afMeasureSpectrum2Dll_Measurement_InstallResultsAvailableCallback( Handle, null, ConvertUserObjectToIntPtr( null ) ) );
+			}
+		}
+		private void OnMeasurementResultsAvailable( IntPtr userData )
+		{
+			if ( measurementResultsAvailable != null )
+				measurementResultsAvailable( this, new MeasurementResultsAvailableEventArgs( ConvertIntPtrToUserObject( userData ) ) );
+		}
+
+		public event GetLossHandler GetInputLoss
+		{
+			add
+			{
+				if ( getInputLossHandler == null )
+					getInputLossHandler = new afMeasure_GetLoss_Handler_t( OnGetInputLoss );
+				bool first = getInputLoss == null;
+				getInputLoss += value;
+				if ( first )
+					Utility.CheckError( Imports.afMeasureSpectrum2Dll_InstallGetLossHandler( Handle, getInputLossHandler, ConvertUserObjectToIntPtr( null ) ) );
+			}
+			remove
+			{
+				getInputLoss -= value;
+				if ( getInputLoss == null )
+					Utility.CheckError( Imports.afMeasureSpectrum2Dll_InstallGetLossHandler( Handle, null, ConvertUserObjectToIntPtr( null ) ) );
+			}
+		}
+		private float OnGetInputLoss( IntPtr userData, double frequency )
+		{
+			// With several subscribers only the value the last one returns reaches the library;
+			// with none, the loss is zero.
+			if ( getInputLoss != null )
+				return getInputLoss( this, new GetLossEventArgs( frequency, ConvertIntPtrToUserObject( userData ) ) );
+			return 0.0f;
+		}
+
+		/// <summary>
+		/// Utility raises warnings for every instance; this forwards them to the subscribers of
+		/// this instance, hooking the shared event for the first one only.
+		/// </summary>
+		public event Spectrum2WarningHandler Warning
+		{
+			add
+			{
+				if ( warningHandler == null )
+					Utility.Warning += new Utility.WarningHandler( OnWarning );
+				warningHandler += value;
+			}
+			remove
+			{
+				warningHandler -= value;
+				if ( warningHandler == null )
+					Utility.Warning -= new Utility.WarningHandler( OnWarning );
+			}
+		}
+		private void OnWarning( Enum warning )
+		{
+			if ( warningHandler != null )
+				warningHandler( this, new Spectrum2WarningEventArgs( warning ) );
+		}
+		#endregion
+
+		#region Spectrum2ResultAttribute Class
+		/// <summary>
+		/// Marks the members that read a result, for reflection over a results set. Without a
+		/// measurement id, Id reports Spectrum2MeasId.All.
+		/// </summary>
+		[AttributeUsage( AttributeTargets.Method | AttributeTargets.Property, Inherited = true, AllowMultiple = false )]
+		public class Spectrum2ResultAttribute : ResultAttribute
+		{
+			private Spectrum2MeasId measId;
+
+			public Spectrum2ResultAttribute( String name, Spectrum2MeasId measId, bool statistics )
+				: base( name, (int)measId, statistics )
+			{
+				this.measId = measId;
+			}
+			public Spectrum2ResultAttribute( String name )
+				: base( name )
+			{
+				this.measId = Spectrum2MeasId.All;
+			}
+			public Spectrum2MeasId Id
+			{
+				get { return measId; }
+			}
+		}
+		#endregion
+	}
+	#endregion
+
 	#region Results Class
 	/// <summary>
 	/// Read-only view of one measurement's results; every getter queries the native layer through
 	/// Handle each time, so values are not cached here.
 	/// </summary>
-	[ResultClass( ResultClassType.Object )]
+	[ResultClass( ResultClassType.Standard )]
 	public class Spectrum2Results : Spectrum2Base
 	{
 		#region Member Variables
@@ -895,7 +1254,7 @@ namespace Fenmenia.PXI.Measure
 	/// Gives access to the captured IQ samples and the acquisition settings that produced them,
 	/// through the handle shared with the owning results.
 	/// </summary>
-	[ResultClass( ResultClassType.Object )]
+	[ResultClass( ResultClassType.Standard )]
 	public class Spectrum2CaptureData : Spectrum2Base
 	{
 		internal Spectrum2CaptureData( Spectrum2Base parent, IntPtr objectHandle ) : base( parent, objectHandle )

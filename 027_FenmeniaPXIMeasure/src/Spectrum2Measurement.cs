@@ -610,6 +610,23 @@ namespace Fenmenia.PXI.Measure
 			}
 		}
 		/// <summary>
+		/// This parameter determines the amount of IF Attenuation to be applied in
+		/// Manual mode.
+		/// </summary>
+		public int IFAttenuation
+		{
+			get
+			{
+				int val;
+				Utility.CheckError(Imports.afMeasureSpectrum2Dll_IFAttenuation_Get(Handle, out val));
+				return val;
+			}
+			set
+			{
+				Utility.CheckError(Imports.afMeasureSpectrum2Dll_IFAttenuation_Set(Handle, value));
+			}
+		}
+		/// <summary>
 		/// This parameter allows the centre frequency to be changed.
 		/// </summary>
 		public double CentreFrequency
@@ -721,6 +738,18 @@ namespace Fenmenia.PXI.Measure
 			}
 		}
 		/// <summary>
+		/// Returns the current value of the IF Attenuation.
+		/// </summary>
+		public int IFCurrentAttenuation
+		{
+			get
+			{
+				int val;
+				Utility.CheckError(Imports.afMeasureSpectrum2Dll_IFCurrentAttenuation_Get(Handle, out val));
+				return val;
+			}
+		}
+		/// <summary>
 		/// This parameter returns the RF Input attenuation step size.
 		/// </summary>
 		public int RFAttenuationStep
@@ -729,6 +758,18 @@ namespace Fenmenia.PXI.Measure
 			{
 				int val;
 				Utility.CheckError(Imports.afMeasureSpectrum2Dll_RFAttenuationStep_Get(Handle, out val));
+				return val;
+			}
+		}
+		/// <summary>
+		/// This parameter returns the IF attenuation step size.
+		/// </summary>
+		public int IFAttenuationStep
+		{
+			get
+			{
+				int val;
+				Utility.CheckError(Imports.afMeasureSpectrum2Dll_IFAttenuationStep_Get(Handle, out val));
 				return val;
 			}
 		}

@@ -3,7 +3,7 @@ using Fenmenia.PXI.Measure.Common.Private;
 
 namespace Fenmenia.PXI.Measure
 {
-	[ResultClass( ResultClassType.Operator)]	
+	[ResultClass( ResultClassType.Standard)]	
 	public class Cdma2000RCaptureData :  Cdma2000RBase
 	{
 		#region Constructors and Destructor

@@ -91,5 +91,10 @@ namespace Fenmenia.PXI.Measure
         /// Shares the value of LongCodeMaskOutOfRange; a switch cannot have cases for both names.
         /// </summary>
         CodeMaskOutOfRange = (-0x4015),
+        /// <summary>
+        /// The threshold of this library's codes: Utility.CheckError takes codes at or below it as
+        /// Cdma2000RError.
+        /// </summary>
+        MEASURE_ERROR_CDMA2000R_BASE = (-0x4000),
     }
 }

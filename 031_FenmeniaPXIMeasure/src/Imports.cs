@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Fenmenia.PXI.Components.Interface;
 using Fenmenia.PXI.Measure.Common;
 
 namespace Fenmenia.PXI.Measure

@@ -302,7 +302,7 @@ namespace Fenmenia.PXI.Measure
         /// <summary>The span is too large for a burst trigger.</summary>
         SpanTooLargeForBurstTrigger = -16774,
         /// <summary>The assigned digitizer has insufficient bandwidth.</summary>
-        WmanOfdmaAssignedDigitizerHasInsufficientBandwith = 16775,
+        WmanOfdmaAssignedDigitizerHasInsufficientBandwith = -16775,
         /// <summary>The analysis library version is invalid.</summary>
         InvalidAnalysisLibraryVersion = -16800,
         /// <summary>The spectral flatness mode is invalid.</summary>
@@ -877,7 +877,7 @@ namespace Fenmenia.PXI.Measure
     /// Note that to use this class, the WiMAX platform option is required and that a valid
     /// RF measurement must be selected.
     /// </summary>
-    [ResultClassAttribute(ResultClassType.Common)]
+    [ResultClassAttribute(ResultClassType.Standard)]
     public class WManOfdmaCaptureData : WManOfdmaBase
     {
         /// <summary>

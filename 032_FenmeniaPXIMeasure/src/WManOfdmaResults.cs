@@ -1,5 +1,5 @@
 using System;
-using Fenmenia.PXI.Measure.WManOfdma;
+using static Fenmenia.PXI.Measure.WManOfdma;
 using Fenmenia.PXI.Measure.Common;
 using Fenmenia.PXI.Measure.Common.Private;
 
@@ -10,7 +10,7 @@ namespace Fenmenia.PXI.Measure
   /// asked for. Nothing is cached except CaptureData, so two reads of the same property each call
   /// into the native library.
   /// </summary>
-  [ResultClass(ResultClassType.Events)]
+  [ResultClass(ResultClassType.Standard)]
   public class WManOfdmaResults : WManOfdmaBase
   {
     #region constructor

@@ -3,7 +3,7 @@ using Fenmenia.PXI.Measure.Common.Private;
 
 namespace Fenmenia.PXI.Measure
 {
-    [ResultClass(ResultClassType.OBJECT_ALLOC_ONLY)]
+    [ResultClass(ResultClassType.Standard)]
     public class BluetoothCaptureData : BluetoothBase
     {
         /// <summary>

@@ -1,5 +1,5 @@
 using System;
-using Fenmenia.PXI.Measure.Bluetooth;
+using static Fenmenia.PXI.Measure.Bluetooth;
 using Fenmenia.PXI.Measure.Common;
 using Fenmenia.PXI.Measure.Common.Private;
 
@@ -8,7 +8,7 @@ namespace Fenmenia.PXI.Measure
     /// <summary>
     /// The results object for IEEE802.15.1 demodulation.
     /// </summary>
-    [ResultClassAttribute(ResultClassType.Root)]
+    [ResultClassAttribute(ResultClassType.Standard)]
     public class BluetoothResults: BluetoothBase
     {
         /// <summary>

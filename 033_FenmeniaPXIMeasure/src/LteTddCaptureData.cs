@@ -7,7 +7,7 @@ namespace Fenmenia.PXI.Measure
     /// Exposes one native capture object through its handle. Every getter queries the native side
     /// again, so values reflect the capture's current state.
     /// </summary>
-    [ResultClass(ResultClassType.Data)]
+    [ResultClass(ResultClassType.Standard)]
     public class LteTddCaptureData : LteTddBase
     {
         /// <summary>

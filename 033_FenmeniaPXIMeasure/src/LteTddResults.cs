@@ -8,7 +8,7 @@ namespace Fenmenia.PXI.Measure
     /// <summary>
     /// Provides results for LTE TDD Measurement
     /// </summary>
-    [ResultClassAttribute(ResultClassType.MultiInstance)]
+    [ResultClassAttribute(ResultClassType.Standard)]
     public class LteTddResults : LteTddBase
     {
         #region Results

@@ -1,0 +1,155 @@
+using System;
+using System.Collections;
+
+namespace Fenmenia.PXI.Measure
+{
+	public class LteTddBase
+	{
+
+		#region Constructors and Destructors
+
+		public LteTddBase(IntPtr handle) : this(null, handle)
+		{
+		}
+
+		internal LteTddBase(LteTddBase parent, IntPtr handle)
+		{
+			this.parent = parent;
+			SetHandle(handle);
+		}
+
+		~LteTddBase()
+		{
+			Dispose(false);
+		}
+
+		public void DestroyObject()
+		{
+			Dispose(false);
+			System.GC.SuppressFinalize(this);		// it's already had DestroyObject called so we don't need to be finalized
+		}
+
+		public void DestroyObject(bool force)
+		{
+			Dispose(force);
+			System.GC.SuppressFinalize(this);		// it's already had DestroyObject called so we don't need to be finalized
+		}
+
+		/// <summary>
+		/// Without force, the native object is destroyed only when the last wrapper sharing its
+		/// handle is disposed. With force, it is destroyed even while other wrappers still hold the
+		/// handle.
+		/// </summary>
+		private void Dispose(bool force)
+		{
+			if (!disposed) {
+				bool destroyIt = force;
+				ArrayList list;
+				if (!force) {
+					list = (ArrayList)handleTable[handle];
+					if (list != null && list.Contains(this)) {
+						list.Remove(this);
+						if (list.Count == 0)
+							destroyIt = true;
+					}
+				}
+				if (destroyIt) {
+					handleTable[handle] = null;
+					Imports.afMeasureLteTddDll_DestroyObject(handle);
+				}
+				// This is set even when nothing was destroyed, so any later call does nothing.
+				disposed = true;
+			}
+		}
+
+		#endregion
+
+		#region Public Properties
+
+		internal IntPtr Handle
+		{
+			get
+			{
+				return this.handle;
+			}
+		}
+
+		#endregion
+
+		#region Internal and Private Methods
+
+		internal void SetHandle(IntPtr handle)
+		{
+			this.handle = handle;
+			// A zero handle is never tracked, so disposing such a wrapper never destroys anything.
+			if (handle != IntPtr.Zero) {
+				ArrayList list = (ArrayList)handleTable[handle];
+				if (list == null) {
+					list = new ArrayList();
+					handleTable[handle] = list;
+				}
+				list.Add(this);
+			}
+		}
+
+		// Convert an IntPtr back to the User Data object it was allocated for
+		internal object ConvertIntPtrToUserObject(IntPtr value)
+		{
+			if (parent != null)
+				return parent.ConvertIntPtrToUserObject(value);
+
+			// An unknown value, including the 100 used for null, returns null.
+			return userDataIndexByInt[value];
+		}
+
+		// Convert a User Data object to an IntPtr, allocating a new value the first time it is seen
+		internal IntPtr ConvertUserObjectToIntPtr(object userData)
+		{
+			IntPtr value;
+
+			// Get the parent object to allocate the next free index number
+			if (parent != null)
+				return parent.ConvertUserObjectToIntPtr(userData);
+
+			// Check for converting a null number
+			if (userData == null)
+				return new IntPtr(100);
+
+			// See if the user data object exists already as a key; return the existing value
+			if (userDataIndexByObject.Contains(userData))
+				return (IntPtr)userDataIndexByObject[userData];
+
+			// Allocate the next free value
+			value = new IntPtr(nextValue);
+			// Tokens run 200, 208, 216 and so on. The fixed 100 for null lies below them, so the
+			// two never collide.
+			nextValue +=8;
+
+			// Add mappings both ways for user data and returned value
+			userDataIndexByObject.Add(userData, value);
+			// Hashtable keys match by Equals, so equal user objects share one token.
+			userDataIndexByInt.Add(value, userData);
+			return value;
+		}
+
+		#endregion
+
+		#region Data Members
+
+		// static hash table relating each native handle to the list of wrapper objects sharing it
+		static Hashtable handleTable = new Hashtable();
+
+		private IntPtr handle;
+		private LteTddBase parent;
+
+		// Tables to relate user data objects and their allocated IntPtr values in both directions
+		private Hashtable userDataIndexByObject = new Hashtable();
+		private Hashtable userDataIndexByInt = new Hashtable();
+		private int nextValue = 200;
+
+		private bool disposed = false;
+
+		#endregion
+
+	}
+}

@@ -462,7 +462,7 @@ namespace Fenmenia.PXI.Analysis
             get
             {
                 if (results == null)
-                    results = new BluetoothBerResults(Configuration, Handle);
+                    results = new BluetoothBerResults(Handle);
 
                 return results;
             }
@@ -730,8 +730,7 @@ namespace Fenmenia.PXI.Analysis
     /// </summary>
     public class BluetoothBerResults : BluetoothBerBase
     {
-        private BluetoothBerConfiguration configuration;
-        internal BluetoothBerResults(BluetoothBerConfiguration config, IntPtr objectHandle) : base(objectHandle) { configuration = config; }
+        internal BluetoothBerResults(IntPtr objectHandle) : base(objectHandle) { }
 
         /// <summary>
         /// Gets the number of packets analysed in previous Bluetooth BER analysis.

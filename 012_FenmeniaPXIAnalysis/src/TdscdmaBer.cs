@@ -102,7 +102,7 @@ namespace Fenmenia.PXI.Analysis
             // Zero and positive return codes are treated as success and are not thrown.
             if (err >= 0)
                 return;
-            // Codes at or below this TdscdmaBer value map to TdscdmaBerError. All other negative
+            // Codes at or below -16384 map to TdscdmaBerError. All other negative
             // codes map to MeasError, and their text is fetched without throwing.
             if (err <= -16384)
                 throw new TdscdmaBerErrorException((TdscdmaBerError)err);

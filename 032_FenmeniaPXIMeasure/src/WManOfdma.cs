@@ -6,10 +6,10 @@ using Fenmenia.PXI.Measure.Common.Private;
 
 namespace Fenmenia.PXI.Measure
 {
-    ///<summary>
-    ///The WiMAX OFDMA measurement instance: loads the measurement DLL, holds its native object and the
-    ///instruments assigned to it, and runs the measurement.
-    ///</summary>
+    /// <summary>
+    /// The WiMAX OFDMA measurement instance: loads the measurement DLL, holds its native object and the
+    /// instruments assigned to it, and runs the measurement.
+    /// </summary>
     public class WManOfdma : WManOfdmaBase
     {
         /// <summary>Constructor to create a WManOfdma instance.</summary>

@@ -75,8 +75,8 @@ EXPORT int afBluetoothBerDll_IQ_Key_Convert32(const int *data, int length, doubl
 }
 
 /* configuration */
-EXPORT int afBluetoothBerDll_GetMinSamplingFreq(void *h, int meas, double *f) { CHECK(h); *f = si_get(h, "MinSamplingFreq", meas); return 0; }
-EXPORT int afBluetoothBerDll_RecommendedIQCaptureSize_Get(void *h, int *n) { CHECK(h); *n = (int)si_get(h, "RecommendedIQCaptureSize", 0); return 0; }
+EXPORT int afBluetoothBerDll_GetMinSamplingFreq(void *h, int meas, double *f) { int r = si_result(h, SI_NO_RESULT_ANALYSIS); if (r == 0) *f = si_block_p(h); return r; }
+EXPORT int afBluetoothBerDll_RecommendedIQCaptureSize_Get(void *h, int *n) { int r = si_result(h, SI_NO_RESULT_ANALYSIS); if (r == 0) *n = si_block_n(h); return r; }
 SETGET(SamplingFreq, double)
 SETGET(PacketType, int)
 SETGET(PayloadBitPattern, int)

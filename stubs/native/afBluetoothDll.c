@@ -108,7 +108,7 @@ EXPORT int afBluetoothDll_GetTraceData(void *h, int type, double *x, double *y, 
 }
 
 /* configuration */
-EXPORT int afBluetoothDll_MinSamplingFreq_Get(void *h, int meas, double *f) { CHECK(h); *f = si_get(h, "MinSamplingFreq", meas); return 0; }
+EXPORT int afBluetoothDll_MinSamplingFreq_Get(void *h, int meas, double *f) { int r = si_result(h, SI_NO_RESULT_ANALYSIS); if (r == 0) *f = si_block_p(h); return r; }
 SETGET(SamplingFreq, double)
 SETGET(RfLevelCal, float)
 SETGET(PacketType, int)

@@ -13,7 +13,7 @@
 
 typedef void (*verbosity_cb)(int logClass, int verbosity);
 
-typedef struct { char *name; } client;
+typedef struct { char *name; int stopped; } client;
 typedef struct { client *owner; int logClass; char *text; size_t len; } log_entry;
 
 static const char *named[] = { "DLLEntryPoint", "FunctionEntryPoint", "ThirdPartyDllCall", "DLLExitPoint",
@@ -73,18 +73,21 @@ EXPORT void *afLoggingDll_InitLogging(const char *name, verbosity_cb cb)
 EXPORT void afLoggingDll_StopLogging(void *handle)
 {
     client *c = handle;
-    if (c) {
-        free(c->name);
-        free(c);
-    }
+    /* the client is kept, marked stopped: a wrapper may still open entries with its handle */
+    if (c)
+        c->stopped = 1;
 }
 
 EXPORT void *afLoggingDll_OpenLogEntry(void *handle, int logClass, const char *sourceFile, unsigned lineNo)
 {
-    log_entry *e = calloc(1, sizeof *e);
+    client *c = handle;
+    log_entry *e;
     (void)sourceFile;
     (void)lineNo;
-    e->owner = handle;
+    if (c && c->stopped)
+        return NULL;
+    e = calloc(1, sizeof *e);
+    e->owner = c;
     e->logClass = logClass;
     e->text = calloc(1, 1);
     return e;

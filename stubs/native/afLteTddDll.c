@@ -167,12 +167,6 @@ EXPORT int afLteTddDll_GetErrorMsg(void *h, int code, char *buffer, int size)
     return 0;
 }
 
-/* the longest text any code gives */
-EXPORT int afLteTddDll_MaxErrorMsgLength_Get(void *h, int *length)
-{
-    *length = si_error_len(DLL, -2147483647 - 1);
-    return 0;
-}
 
 /* capture and spectrum */
 RESULT_BY(GetMinSamplingFreq, double, si_block_p(h))

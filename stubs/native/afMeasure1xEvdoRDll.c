@@ -4,12 +4,12 @@
  * maker's code. The simulated device and its capture are the core's (si_measure_start).
  */
 #include "standin.h"
-#include <stdlib.h>
 #define DLL "afMeasure1xEvdoRDll"
 #define F(NAME) afMeasure1xEvdoRDll_##NAME
 
 #define CENTRE_FREQUENCY_ID 2 /* _1xEvdoRParamId.CentreFrequency */
 #define NUM_PARAM_IDS 32 /* _1xEvdoRParamId runs 0 to 31 */
+#define NUM_MEAS_IDS 54 /* _1xEvdoRMeasID runs 0 to 53 */
 #define PARAMETER_CONFLICTED 1 /* MeasureWarning.ParameterConflicted */
 #define PER_TYPE(id, type) ((id) * 1000 + (type)) /* index of a value per measurement id and ResultType */
 
@@ -156,7 +156,8 @@ EXPORT int F(Measurement_CaptureState_Get)(void *h, int *state) { CHECK(h); *sta
 EXPORT int F(Measurement_RunState_Get)(void *h, int *running) { CHECK(h); *running = 0; return 0; }
 PAIR(Measurement_RunMode, int)
 READ(Measurement_ResultsAvailable_Get, int, "ResultsAvailable")
-READ(Measurement_NewResultsAvailable_Get, int, "ResultsAvailable")
+/* new results: captures not yet taken as a results set */
+EXPORT int F(Measurement_NewResultsAvailable_Get)(void *h, int *v) { CHECK(h); *v = si_get(h, "Captures", 0) > si_get(h, "Taken", 0); return 0; }
 
 /* per measurement id (and ResultType) */
 EXPORT int F(Measurement_Enabled_Set)(void *h, int id, int state) { CHECK(h); si_set(h, "Enabled", id, state); return 0; }
@@ -169,13 +170,13 @@ EXPORT int F(MaxIterationCount_Set)(void *h, int id, int type, int v) { CHECK(h)
 EXPORT int F(MaxIterationCount_Get)(void *h, int id, int type, int *v) { CHECK(h); *v = (int)si_get(h, "MaxIterationCount", PER_TYPE(id, type)); return 0; }
 EXPORT int F(StatisticsOptions_Set)(void *h, int id, int type, int v) { CHECK(h); si_set(h, "StatisticsOptions", PER_TYPE(id, type), v); return 0; }
 EXPORT int F(StatisticsOptions_Get)(void *h, int id, int type, int *v) { CHECK(h); *v = (int)si_get(h, "StatisticsOptions", PER_TYPE(id, type)); return 0; }
-EXPORT int F(Reset_IterationCount)(void *h, int id, int type) { CHECK(h); return 0; }
-/* the iteration count, a count with no Set twin: N once a block is captured */
+/* iterations: the captures since the count was last reset for that measurement id and ResultType */
+EXPORT int F(Reset_IterationCount)(void *h, int id, int type) { CHECK(h); si_set(h, "IterationsReset", PER_TYPE(id, type), si_get(h, "Captures", 0)); return 0; }
 EXPORT int F(IterationCount_Get)(void *h, int id, int type, int *v)
 {
     int r = si_result(h, SI_NO_RESULT_MEASURE);
     if (r == 0)
-        *v = si_block_n(h);
+        *v = (int)(si_get(h, "Captures", 0) - si_get(h, "IterationsReset", PER_TYPE(id, type)));
     return r;
 }
 
@@ -197,12 +198,12 @@ PAIR(Trigger_Level, float)
 PAIR(Trigger_Source, int)
 PAIR(Trigger_Polarity, int)
 
-/* a centre frequency that starts or keeps a conflict comes back as the warning ParameterConflicted */
+/* a centre frequency that starts or keeps a conflict comes back as the warning ParameterConflicted;
+ * its start and end reach the measurement-conflict callbacks */
 EXPORT int F(CentreFrequency_Set)(void *h, double f)
 {
     CHECK(h);
-    si_set_centre(h, CENTRE_FREQUENCY_ID, f);
-    return si_get(h, "Conflict", CENTRE_FREQUENCY_ID) != 0 ? PARAMETER_CONFLICTED : 0;
+    return si_set_centre_meas(h, CENTRE_FREQUENCY_ID, f, NUM_MEAS_IDS) ? PARAMETER_CONFLICTED : 0;
 }
 READ(CentreFrequency_Get, double, "CentreFrequency")
 
@@ -291,23 +292,16 @@ EXPORT int F(ChannelSets_Get)(void *h, int *start, int *stop, int *step, int len
 }
 RES_N(RFAttenuationStep_Get)
 
-/* results sets: the object itself, or a copy of its capture (with what its results read besides) */
-EXPORT int F(ResultsSet_Get)(void *h, void **set) { CHECK(h); *set = h; return 0; }
+/* results sets: the object itself, or a copy of it and its capture for one carrier */
+EXPORT int F(ResultsSet_Get)(void *h, void **set) { CHECK(h); *set = h; si_set(h, "Taken", 0, si_get(h, "Captures", 0)); return 0; }
 
 static int copy_set(void *h, int carrier, void **set)
 {
-    int r = si_result(h, SI_NO_RESULT_MEASURE), n = get_array(h, "CarrierOffsets", NULL, 0);
-    double *offsets;
+    int r = si_result(h, SI_NO_RESULT_MEASURE);
     if (r != 0)
         return r;
-    *set = si_create();
-    si_record_key(*set, si_block_i(h), si_block_q(h), 0, si_block_n(h), si_block_tag(h), si_block_key(h));
-    si_set(*set, "CentreFrequency", 0, si_get(h, "CentreFrequency", 0));
+    *set = si_duplicate(h);
     si_set(*set, "CarrierIndex", 0, carrier);
-    offsets = malloc((n + 1) * sizeof *offsets);
-    get_array(h, "CarrierOffsets", offsets, n);
-    si_set_array(*set, "CarrierOffsets", 0, offsets, n);
-    free(offsets);
     return 0;
 }
 

@@ -15,7 +15,8 @@
  *  - the total input offset adds the loss that the input-loss handler returns at the centre
  *    frequency, the total output offset the loss that the output-loss handler returns at the DUT
  *    input frequency;
- *  - a results set or its duplicate is the object's own handle.
+ *  - a results set is the object's own handle, a duplicate a new object holding a copy of it and
+ *    its capture.
  */
 #include "standin.h"
 #include <stdint.h>
@@ -165,7 +166,8 @@ API(GetVersion)(int *v) { v[0] = 1; v[1] = v[2] = v[3] = 0; return 0; }
 API(GetErrorMsgLength)(void *h, int code, int *length) { *length = si_error_len(DLL, code); return 0; }
 API(GetErrorMsg)(void *h, int code, char *buffer, int size) { si_error_msg(DLL, code, buffer, size); return 0; }
 
-/* ends a conflict and forgets the capture and its results; the other settings stay */
+/* ends a conflict (the centre frequency returns to 0) and forgets the capture and its results; the other
+ * settings stay */
 API(Reset)(void *h)
 {
     CHECK(h);
@@ -255,12 +257,12 @@ API(Measurement_RunState_Get)(void *h, int *running) { CHECK(h); *running = (int
 API(InstallMeasAbortedCallback)(void *h, void *fn, void *user) { return install(h, "Aborted", 0, fn, user); }
 API(Measurement_InstallResultsAvailableCallback)(void *h, void *fn, void *user) { return install(h, "ResultsAvailable", 0, fn, user); }
 API(Measurement_ResultsAvailable_Get)(void *h, int *available) { CHECK(h); *available = (int)si_get(h, "ResultsAvailable", 0); return 0; }
-API(Measurement_NewResultsAvailable_Get)(void *h, int *available) { CHECK(h); *available = (int)si_get(h, "ResultsAvailable", 0); return 0; }
-API(ResultsSet_Get)(void *h, void **set) { return results_set(h, set); }
-API(ResultsSetDuplicate_Get)(void *h, void **set) { return results_set(h, set); }
+/* new results: captures not yet taken as a results set */
+API(Measurement_NewResultsAvailable_Get)(void *h, int *available) { CHECK(h); *available = si_get(h, "Captures", 0) > si_get(h, "Taken", 0); return 0; }
+API(ResultsSet_Get)(void *h, void **set) { int r = results_set(h, set); if (!r) si_set(h, "Taken", 0, si_get(h, "Captures", 0)); return r; }
+API(ResultsSetDuplicate_Get)(void *h, void **set) { int r = si_result(h, SI_NO_RESULT_MEASURE); if (!r) *set = si_duplicate(h); return r; }
 
 /* RF, signal generator and trigger settings */
-API(InstallGetLossHandler)(void *h, void *fn, void *user) { return install(h, "GetLoss", 0, fn, user); }
 API(InstallGetInputLossHandler)(void *h, void *fn, void *user) { return install(h, "GetLoss", 0, fn, user); }
 API(InstallGetOutputLossHandler)(void *h, void *fn, void *user) { return install(h, "GetOutputLoss", 0, fn, user); }
 API(InstallARBFileHandler)(void *h, void *fn, void *user) { return install(h, "ARBFile", 0, fn, user); }

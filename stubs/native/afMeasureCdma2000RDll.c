@@ -9,6 +9,7 @@
 
 #define CENTRE_FREQUENCY_ID 2 /* Cdma2000RParamId.CentreFrequency */
 #define NUM_PARAM_IDS 27 /* Cdma2000RParamId runs 0 to 26 */
+#define NUM_MEAS_IDS 37 /* Cdma2000RMeasID runs 0 to 36 */
 #define PARAMETER_CONFLICTED 1 /* MeasureWarning.ParameterConflicted */
 #define PER_TYPE(id, type) ((id) * 1000 + (type)) /* index of a value per measurement id and ResultType */
 
@@ -61,7 +62,7 @@ EXPORT int F(GetErrorMsg)(void *h, int code, char *buffer, int size)
 EXPORT int F(Reset)(void *h)
 {
     CHECK(h);
-    si_set_centre(h, CENTRE_FREQUENCY_ID, 0);
+    si_set_centre_meas(h, CENTRE_FREQUENCY_ID, 0, NUM_MEAS_IDS);
     si_reset(h);
     return 0;
 }
@@ -155,7 +156,8 @@ EXPORT int F(Measurement_CaptureState_Get)(void *h, int *state) { CHECK(h); *sta
 EXPORT int F(Measurement_RunState_Get)(void *h, int *running) { CHECK(h); *running = 0; return 0; }
 PAIR(Measurement_RunMode, int)
 READ(Measurement_ResultsAvailable_Get, int, "ResultsAvailable")
-READ(Measurement_NewResultsAvailable_Get, int, "ResultsAvailable")
+/* new results: captures not yet taken as a results set */
+EXPORT int F(Measurement_NewResultsAvailable_Get)(void *h, int *v) { CHECK(h); *v = si_get(h, "Captures", 0) > si_get(h, "Taken", 0); return 0; }
 
 /* per measurement id (and ResultType) */
 EXPORT int F(Measurement_Enabled_Set)(void *h, int id, int state) { CHECK(h); si_set(h, "Enabled", id, state); return 0; }
@@ -168,13 +170,13 @@ EXPORT int F(MaxIterationCount_Set)(void *h, int id, int type, int v) { CHECK(h)
 EXPORT int F(MaxIterationCount_Get)(void *h, int id, int type, int *v) { CHECK(h); *v = (int)si_get(h, "MaxIterationCount", PER_TYPE(id, type)); return 0; }
 EXPORT int F(StatisticsOptions_Set)(void *h, int id, int type, int v) { CHECK(h); si_set(h, "StatisticsOptions", PER_TYPE(id, type), v); return 0; }
 EXPORT int F(StatisticsOptions_Get)(void *h, int id, int type, int *v) { CHECK(h); *v = (int)si_get(h, "StatisticsOptions", PER_TYPE(id, type)); return 0; }
-EXPORT int F(Reset_IterationCount)(void *h, int id, int type) { CHECK(h); return 0; }
-/* the iteration count, a count with no Set twin: N once a block is captured */
+/* iterations: the captures since the count was last reset for that measurement id and ResultType */
+EXPORT int F(Reset_IterationCount)(void *h, int id, int type) { CHECK(h); si_set(h, "IterationsReset", PER_TYPE(id, type), si_get(h, "Captures", 0)); return 0; }
 EXPORT int F(IterationCount_Get)(void *h, int id, int type, int *v)
 {
     int r = si_result(h, SI_NO_RESULT_MEASURE);
     if (r == 0)
-        *v = si_block_n(h);
+        *v = (int)(si_get(h, "Captures", 0) - si_get(h, "IterationsReset", PER_TYPE(id, type)));
     return r;
 }
 
@@ -196,12 +198,12 @@ PAIR(Trigger_Level, float)
 PAIR(Trigger_Source, int)
 PAIR(Trigger_Polarity, int)
 
-/* a centre frequency that starts or keeps a conflict comes back as the warning ParameterConflicted */
+/* a centre frequency that starts or keeps a conflict comes back as the warning ParameterConflicted;
+ * its start and end reach the measurement-conflict callbacks */
 EXPORT int F(CentreFrequency_Set)(void *h, double f)
 {
     CHECK(h);
-    si_set_centre(h, CENTRE_FREQUENCY_ID, f);
-    return si_get(h, "Conflict", CENTRE_FREQUENCY_ID) != 0 ? PARAMETER_CONFLICTED : 0;
+    return si_set_centre_meas(h, CENTRE_FREQUENCY_ID, f, NUM_MEAS_IDS) ? PARAMETER_CONFLICTED : 0;
 }
 READ(CentreFrequency_Get, double, "CentreFrequency")
 
@@ -281,17 +283,15 @@ EXPORT int F(ChannelSets_Get)(void *h, int *start, int *stop, int *step, int len
 }
 RES_N(RFAttenuationStep_Get)
 
-/* results sets: the object itself, or a copy of its capture (with the centre frequency its capture data reads) */
-EXPORT int F(ResultsSet_Get)(void *h, void **set) { CHECK(h); *set = h; return 0; }
+/* results sets: the object itself, or a copy of it and its capture */
+EXPORT int F(ResultsSet_Get)(void *h, void **set) { CHECK(h); *set = h; si_set(h, "Taken", 0, si_get(h, "Captures", 0)); return 0; }
 
 EXPORT int F(ResultsSetDuplicate_Get)(void *h, void **set)
 {
     int r = si_result(h, SI_NO_RESULT_MEASURE);
     if (r != 0)
         return r;
-    *set = si_create();
-    si_record_key(*set, si_block_i(h), si_block_q(h), 0, si_block_n(h), si_block_tag(h), si_block_key(h));
-    si_set(*set, "CentreFrequency", 0, si_get(h, "CentreFrequency", 0));
+    *set = si_duplicate(h);
     return 0;
 }
 

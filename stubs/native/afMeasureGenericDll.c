@@ -9,7 +9,8 @@
  *  - while the conflict stands the centre-frequency setter returns MeasureWarning.ParameterConflicted,
  *    and a change of it reaches the measurement-conflict callbacks too; a conflict id is the id of
  *    the parameter in conflict;
- *  - a results set or its duplicate is the object's own handle;
+ *  - a results set is the object's own handle, a duplicate a new object holding a copy of it and
+ *    its capture;
  *  - bits per symbol, symbol mappings and constellation points follow the modulation type;
  *  - demodulated bits and symbols are the signs and quadrants of the captured samples;
  *  - Reset forgets the settings, arrays, enabled measurements and results (instruments and
@@ -330,7 +331,7 @@ API(ResultsSet_Get)(void *h, void **set)
     return 0;
 }
 
-API(ResultsSetDuplicate_Get)(void *h, void **set) { NR(h); *set = h; return 0; }
+API(ResultsSetDuplicate_Get)(void *h, void **set) { NR(h); *set = si_duplicate(h); return 0; }
 
 /* RF front end, trigger and analysis settings */
 SETTINGS(SETGET)

@@ -10,7 +10,7 @@
  *  - a slot holds at most one PUSCH or PUCCH: adding the other kind to it gives the DLL's
  *    SlotAlreadyAllocatedAsPusch/Pucch; deleting one forgets its per-slot settings;
  *  - the total input offset adds the loss that the installed handler returns at the centre frequency;
- *  - a results set or its duplicate is the object's own handle.
+ *  - a results set is the object's own handle, a duplicate a new object holding a copy of it and its capture.
  */
 #include "standin.h"
 #include <stdint.h>
@@ -274,9 +274,10 @@ API(Measurement_RunState_Get)(void *h, int *running) { CHECK(h); *running = (int
 API(InstallMeasAbortedCallback)(void *h, void *fn, void *user) { return install(h, "Aborted", 0, fn, user); }
 API(Measurement_InstallResultsAvailableCallback)(void *h, void *fn, void *user) { return install(h, "ResultsAvailable", 0, fn, user); }
 API(Measurement_ResultsAvailable_Get)(void *h, int *available) { CHECK(h); *available = (int)si_get(h, "ResultsAvailable", 0); return 0; }
-API(Measurement_NewResultsAvailable_Get)(void *h, int *available) { CHECK(h); *available = (int)si_get(h, "ResultsAvailable", 0); return 0; }
-API(ResultsSet_Get)(void *h, void **set) { return results_set(h, set); }
-API(ResultsSetDuplicate_Get)(void *h, void **set) { return results_set(h, set); }
+/* new results: captures not yet taken as a results set */
+API(Measurement_NewResultsAvailable_Get)(void *h, int *available) { CHECK(h); *available = si_get(h, "Captures", 0) > si_get(h, "Taken", 0); return 0; }
+API(ResultsSet_Get)(void *h, void **set) { int r = results_set(h, set); if (!r) si_set(h, "Taken", 0, si_get(h, "Captures", 0)); return r; }
+API(ResultsSetDuplicate_Get)(void *h, void **set) { int r = si_result(h, SI_NO_RESULT_MEASURE); if (!r) *set = si_duplicate(h); return r; }
 
 /* RF and trigger settings */
 API(InstallGetInputLossHandler)(void *h, void *fn, void *user) { return install(h, "GetLoss", 0, fn, user); }

@@ -9,6 +9,7 @@
 
 #define PARAM_CENTRE 1          /* Spectrum2ParamId.CentreFrequency */
 #define PARAM_COUNT 58          /* Spectrum2ParamId 0 .. 57 */
+#define MEAS_COUNT 18           /* Spectrum2MeasId 0 .. 17 */
 #define PARAMETER_CONFLICTED 1  /* MeasureWarning.ParameterConflicted */
 #define CAPTURE_IDLE 1          /* CaptureState.Idle: the capture ends within Measurement_Start */
 #define RUN_CONTINUOUS 2        /* RunMode.Continuous: runs on until aborted */
@@ -165,7 +166,8 @@ SETGET(Measurement_RunMode, int)
 GET(Measurement_CaptureState_Get, int, CAPTURE_IDLE)
 GET(Measurement_RunState_Get, int, si_get(h, "Running", 0))
 GET(Measurement_ResultsAvailable_Get, int, si_get(h, "ResultsAvailable", 0))
-GET(Measurement_NewResultsAvailable_Get, int, si_get(h, "ResultsAvailable", 0))
+/* new results: captures not yet taken as a results set */
+GET(Measurement_NewResultsAvailable_Get, int, si_get(h, "Captures", 0) > si_get(h, "Taken", 0))
 API(InstallMeasAbortedCallback)(void *h, void *fn, void *user) { CHECK(h); si_set_cb(h, "Aborted", 0, fn, user); return 0; }
 API(Measurement_InstallResultsAvailableCallback)(void *h, void *fn, void *user) { CHECK(h); si_set_cb(h, "ResultsAvailable", 0, fn, user); return 0; }
 API(InstallGetLossHandler)(void *h, void *fn, void *user) { CHECK(h); si_set_cb(h, "GetLoss", 0, fn, user); return 0; }
@@ -176,7 +178,8 @@ API(Measurement_Enabled_Get)(void *h, int m, int *state) { CHECK(h); *state = (i
 SETGET_M(ResultTypes, int)
 SETGET_MT(MaxIterationCount, int)
 SETGET_MT(StatisticsOptions, int)
-API(ValidResultTypes_Get)(void *h, int m, int *types) { CHECK(h); *types = 127; return 0; } /* every ResultType */
+/* the result types a measurement can give: Live and those set for it */
+API(ValidResultTypes_Get)(void *h, int m, int *types) { CHECK(h); *types = 1 | (int)si_get(h, "ResultTypes", m); return 0; }
 /* iterations: the captures made since the count was last reset for that measurement and type */
 API(Reset_IterationCount)(void *h, int m, int t) { CHECK(h); si_set(h, "IterationsReset", IX(m, t), si_get(h, "Captures", 0)); return 0; }
 API(IterationCount_Get)(void *h, int m, int t, int *n)
@@ -187,7 +190,7 @@ API(IterationCount_Get)(void *h, int m, int t, int *n)
 }
 
 /* the results set is the object itself; a duplicate is a new object holding a copy of the block */
-API(ResultsSet_Get)(void *h, void **set) { CHECK(h); *set = h; return 0; }
+API(ResultsSet_Get)(void *h, void **set) { CHECK(h); *set = h; si_set(h, "Taken", 0, si_get(h, "Captures", 0)); return 0; }
 API(ResultsSetDuplicate_Get)(void *h, void **set)
 {
     RESULT_OK(h);
@@ -223,8 +226,7 @@ RESULT(IFAttenuationStep_Get, int, si_block_n(h))
 API(CentreFrequency_Set)(void *h, double frequency)
 {
     CHECK(h);
-    si_set_centre(h, PARAM_CENTRE, frequency);
-    return si_get(h, "Conflict", PARAM_CENTRE) ? PARAMETER_CONFLICTED : 0;
+    return si_set_centre_meas(h, PARAM_CENTRE, frequency, MEAS_COUNT) ? PARAMETER_CONFLICTED : 0;
 }
 GET(CentreFrequency_Get, double, si_get(h, "CentreFrequency", 0))
 

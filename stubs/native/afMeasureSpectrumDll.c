@@ -253,16 +253,18 @@ EXPORT int afMeasureSpectrumDll_ValidResultTypes_Get(void *h, int meas, int *rts
 MEAS_RT_PAIR(MaxIterationCount)
 MEAS_RT_PAIR(StatisticsOptions)
 
+/* iterations: the captures since the count was last reset for that measurement and result type */
 EXPORT int afMeasureSpectrumDll_Reset_IterationCount(void *h, int meas, int rts)
 {
     CHECK(h);
+    set_meas(h, "IterationsReset", meas, rts, si_get(h, "Captures", 0));
     return 0;
 }
 
 EXPORT int afMeasureSpectrumDll_IterationCount_Get(void *h, int meas, int rt, int *v)
 {
     RESULT(h);
-    *v = si_block_n(h);
+    *v = (int)(si_get(h, "Captures", 0) - si_get(h, "IterationsReset", meas * 128 + rt));
     return 0;
 }
 
@@ -313,10 +315,11 @@ EXPORT int afMeasureSpectrumDll_ResultsSet_Get(void *h, void **set)
     return 0;
 }
 
+/* a duplicate is a new object holding a copy of the capture and the settings its results read */
 EXPORT int afMeasureSpectrumDll_ResultsSetDuplicate_Get(void *h, void **set)
 {
-    CHECK(h);
-    *set = h;
+    RESULT(h);
+    *set = si_duplicate(h);
     return 0;
 }
 
@@ -349,12 +352,12 @@ PAIR(AttenuatorMode, int)
 PAIR(RFPreAmp_Enabled, int)
 PAIR(RFAttenuation, int)
 
-/* outside the device's 0 to 6 GHz a conflict stands, reported as MeasureWarning.ParameterConflicted */
+/* outside the device's 0 to 6 GHz a conflict stands, reported as MeasureWarning.ParameterConflicted;
+ * its start and end reach the measurement-conflict callbacks */
 EXPORT int afMeasureSpectrumDll_CentreFrequency_Set(void *h, double f)
 {
     CHECK(h);
-    si_set_centre(h, PARAM_CENTRE, f);
-    return si_get(h, "Conflict", PARAM_CENTRE) != 0 ? WARN_PARAM_CONFLICTED : 0;
+    return si_set_centre_meas(h, PARAM_CENTRE, f, NMEAS) ? WARN_PARAM_CONFLICTED : 0;
 }
 
 EXPORT int afMeasureSpectrumDll_CentreFrequency_Get(void *h, double *f)

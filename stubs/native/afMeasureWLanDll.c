@@ -12,7 +12,8 @@
  *    (the digitizer loss callback for digitizer <antenna>, port 0); the loss they return is added
  *    to that port's TotalInputOffset;
  *  - setting an input offset calls the path-loss-change callback;
- *  - a results set, duplicate or per-antenna results set is the object's own handle;
+ *  - a results set or per-antenna results set is the object's own handle, a duplicate a new object
+ *    holding a copy of it and its capture;
  *  - the MIMO device has MIMO_MAX antennas, ports and digitizers.
  */
 #include "standin.h"
@@ -361,7 +362,7 @@ API(ResultsSet_Get)(void *h, void **set)
     return r;
 }
 
-API(ResultsSetDuplicate_Get)(void *h, void **set) { return results_set(h, set); }
+API(ResultsSetDuplicate_Get)(void *h, void **set) { int r = si_result(h, SI_NO_RESULT_MEASURE); if (!r) *set = si_duplicate(h); return r; }
 
 /* RF and trigger settings */
 API(InstallGetLossHandler)(void *h, void *fn, void *user) { return install(h, "GetLoss", 0, fn, user); }

@@ -19,8 +19,8 @@
     EXPORT int afSpectrumDll_##name(void *h, type *v) { RESULT(h); *v = (type)si_block_p(h); return 0; }
 #define RES_N(name) \
     EXPORT int afSpectrumDll_##name(void *h, int *v) { RESULT(h); *v = si_block_n(h); return 0; }
-/* a derived setting with no Set twin: nothing stores it, so it reads 0 */
-#define QUERY(type) { CHECK(h); *v = (type)0; return 0; }
+/* a derived setting with no Set twin: the result rule, P for frequencies and spans, N for counts */
+#define QUERY(type, value) { RESULT(h); *v = (type)(value); return 0; }
 
 EXPORT int afSpectrumDll_CreateObject(void **h) { *h = si_create(); return 0; }
 EXPORT int afSpectrumDll_DestroyObject(void *h) { return si_destroy(h); }
@@ -228,16 +228,16 @@ PAIR(ZeroSpan_FrequencyScaling, int)
 PAIR(ZeroSpan_PhaseUnits, int)
 PAIR(ZeroSpan_ReferenceTime, double)
 
-EXPORT int afSpectrumDll_GetMinSamplingFreq(void *h, int meas, double *v) QUERY(double)
-EXPORT int afSpectrumDll_GetMinMeasurementSpan(void *h, int meas, double *v) QUERY(double)
-EXPORT int afSpectrumDll_RecommendedFFTSize_Get(void *h, int *v) QUERY(int)
-EXPORT int afSpectrumDll_Spectrum_NumStitches_Get(void *h, int *v) QUERY(int)
-EXPORT int afSpectrumDll_Spectrum_StitchOffsetFreq_Get(void *h, double *v) QUERY(double)
+EXPORT int afSpectrumDll_GetMinSamplingFreq(void *h, int meas, double *v) QUERY(double, si_block_p(h))
+EXPORT int afSpectrumDll_GetMinMeasurementSpan(void *h, int meas, double *v) QUERY(double, si_block_p(h))
+EXPORT int afSpectrumDll_RecommendedFFTSize_Get(void *h, int *v) QUERY(int, si_block_n(h))
+EXPORT int afSpectrumDll_Spectrum_NumStitches_Get(void *h, int *v) QUERY(int, si_block_n(h))
+EXPORT int afSpectrumDll_Spectrum_StitchOffsetFreq_Get(void *h, double *v) QUERY(double, si_block_p(h))
 
 EXPORT int afSpectrumDll_GetMinNumSamples(void *h, int meas, int *numMeas, int *numPre, int *numPost)
 {
-    CHECK(h);
-    *numMeas = *numPre = *numPost = 0;
+    RESULT(h);
+    *numMeas = *numPre = *numPost = si_block_n(h);
     return 0;
 }
 

@@ -347,6 +347,39 @@ void si_set_centre(void *h, int paramId, double frequency)
     }
 }
 
+int si_set_centre_meas(void *h, int paramId, double frequency, int measCount)
+{
+    int was = si_get(h, "Conflict", paramId) != 0, now, m;
+    void *user;
+    si_conflict_t cb;
+    si_set_centre(h, paramId, frequency);
+    now = si_get(h, "Conflict", paramId) != 0;
+    if (now != was)
+        for (m = 0; m < measCount; m++)
+            if ((cb = (si_conflict_t)si_get_cb(h, "MeasConflict", m, &user)))
+                cb(user, m, now);
+    return now;
+}
+
+void *si_duplicate(void *h)
+{
+    object *o = find(h);
+    void *c = si_create();
+    entry *e;
+    for (e = o ? o->entries : NULL; e; e = e->next) {
+        if (e->fn)
+            continue;
+        si_set(c, e->name, e->index, e->value);
+        if (e->array)
+            si_set_array(c, e->name, e->index, e->array, e->count);
+        if (e->text)
+            si_set_str(c, e->name, e->index, e->text);
+    }
+    if (o && o->has)
+        si_record_key(c, o->i, o->q, 0, o->n, o->tag, o->key);
+    return c;
+}
+
 int si_measure_start(void *h)
 {
     float i[SI_CAPTURE_N], q[SI_CAPTURE_N];

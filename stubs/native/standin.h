@@ -61,7 +61,7 @@ const float *si_block_q(void *h);
 double si_power_db(const float *i, const float *q, int start, int end);
 /* N points: x = index / sampling frequency (fs > 0) or index, y = the sample's power in dB */
 int si_trace(void *h, double fs, double *x, double *y, int max);
-/* fills up to max values with v; returns N */
+/* fills up to max values with v; returns max */
 int si_fill(double *out, int max, double v);
 /* a result with no Set twin: 0, or the DLL's no-result code when there is no block */
 int si_result(void *h, int noResultCode);
@@ -86,6 +86,12 @@ typedef void (*si_conflict_t)(void *user, int id, int state);
 /* stores the centre frequency under "CentreFrequency"; a value outside 0 to 6 GHz starts a
  * conflict for paramId ("Conflict"), calling the "ParamConflict" callback for that id */
 void si_set_centre(void *h, int paramId, double frequency);
+/* si_set_centre, and a change of that conflict reaches the "MeasConflict" callbacks of the
+ * measurement ids 0 .. measCount - 1; returns 1 while the conflict stands */
+int si_set_centre_meas(void *h, int paramId, double frequency, int measCount);
+/* a results set's duplicate: a new object holding a copy of h's values, arrays, strings and block
+ * (its callbacks stay with h) */
+void *si_duplicate(void *h);
 /* checks "Digitizer", "Enabled" and "Conflict", then captures SI_CAPTURE_N samples of a tone at
  * "CentreFrequency" with power "RefLevel" less the "GetLoss" handler's loss, records them,
  * sets "ResultsAvailable" and calls the "ResultsAvailable" callback */

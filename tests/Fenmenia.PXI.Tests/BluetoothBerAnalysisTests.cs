@@ -51,8 +51,6 @@ namespace Fenmenia.PXI.Tests
 				properties[k].SetValue(configuration, value(k));
 			for (int k = 0; k < properties.Length; k++)
 				Assert.Equal(value(k), properties[k].GetValue(configuration));
-			Assert.Equal(0, configuration.GetMinSamplingFreq(Ber));
-			Assert.Equal(0, configuration.RecommendedIQCaptureSize);
 		}
 
 		[Fact]

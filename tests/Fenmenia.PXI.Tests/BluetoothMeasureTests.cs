@@ -210,8 +210,11 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(MeasureError.NoResultAvailable, Error(() => b.Results.GetBurstSpectrumTrace()));
 			b.StartMeasurement();
 			b.StartMeasurement();
+			Assert.True(b.NewResultsAvailable);
 			BluetoothResults set = b.GetResultsSet();
-			foreach (BluetoothResults r in new[] { b.Results, set, set.GetDuplicateResults() })
+			Assert.False(b.NewResultsAvailable);
+			BluetoothResults copy = set.GetDuplicateResults();
+			foreach (BluetoothResults r in new[] { b.Results, set, copy })
 			{
 				var props = typeof(BluetoothResults).GetProperties().Where(p => p.PropertyType != typeof(BluetoothCaptureData)).ToArray();
 				Assert.Equal(67, props.Length);
@@ -232,10 +235,14 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(2, b.Results.GetIterationCount(Power, ResultType.Live));
 			b.Measurement.ResetIterationCount(Power, ResultType.Live);
 			b.Measurement.ResetPskBlockCount();
+			b.Measurement.RefLevel = -20;
 			b.StartMeasurement();
 			Assert.Equal(1, b.Results.GetIterationCount(Power, ResultType.Live));
 			Assert.Equal(3, b.Results.GetIterationCount(Power, ResultType.Mean));
 			Assert.Equal(1, b.Results.PskCumulativeBlockCount);
+			// the duplicate keeps the results it was taken from
+			Assert.Equal(new[] { -20.0, -10 }, new[] { Math.Round(b.Results.GfskAveragePower, 3), Math.Round(copy.GfskAveragePower, 3) });
+			Assert.Equal(new[] { 2, 2 }, new[] { copy.PskCumulativeBlockCount, copy.GetIterationCount(Power, ResultType.Live) });
 			b.DestroyObject();
 		}
 

@@ -113,10 +113,11 @@ namespace Fenmenia.PXI.Tests
 			var seen = new List<string>();
 			setup.ParameterConflict += (s, a) => seen.Add("event " + a.ParameterId + " " + a.State);
 			setup.AddParameterConflictHandler(Cdma2000RParamId.CentreFrequency, (s, a) => seen.Add("handler " + a.State));
+			setup.AddMeasurementConflictHandler(MeasId.AveragePower, (s, a) => seen.Add("meas " + a.MeasurementId + " " + a.State));
 			m.Warning += (s, a) => seen.Add("warning " + a.Warning);
 
 			setup.CentreFrequency = 7e9;
-			Assert.Equal(new[] { "event CentreFrequency True", "handler True", "warning ParameterConflicted" }, seen);
+			Assert.Equal(new[] { "event CentreFrequency True", "handler True", "meas AveragePower True", "warning ParameterConflicted" }, seen);
 			Assert.False(setup.GetParameterValidity(Cdma2000RParamId.CentreFrequency));
 			Assert.Equal(new[] { 2 }, setup.GetParameterConflicts(Cdma2000RParamId.CentreFrequency));
 			Assert.Equal(new[] { Cdma2000RParamId.CentreFrequency }, setup.GetParametersAssociatedWithConflict(2));
@@ -127,10 +128,16 @@ namespace Fenmenia.PXI.Tests
 
 			seen.Clear();
 			setup.CentreFrequency = 2e9;
-			Assert.Equal(new[] { "event CentreFrequency False", "handler False" }, seen);
+			Assert.Equal(new[] { "event CentreFrequency False", "handler False", "meas AveragePower False" }, seen);
 			Assert.True(setup.GetMeasurementValidity(MeasId.AveragePower));
 			Assert.Empty(setup.GetParameterConflicts(Cdma2000RParamId.CentreFrequency));
 			m.StartMeasurement();
+
+			// Reset ends a standing conflict for the measurements too
+			setup.CentreFrequency = 7e9;
+			seen.Clear();
+			m.Reset();
+			Assert.Equal(new[] { "event CentreFrequency False", "handler False", "meas AveragePower False" }, seen);
 			m.DestroyObject();
 		}
 
@@ -151,6 +158,8 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(1e9, asked);
 			Assert.Equal(-13, m.Results.AveragePower, 3);
 			Assert.True(m.ResultsAvailable && m.NewResultsAvailable);
+			m.GetResultsSet();
+			Assert.False(m.NewResultsAvailable);
 			Assert.Equal(CaptureState.Idle, m.Measurement.CaptureState);
 			Assert.False(m.Measurement.RunState);
 			m.AbortMeasurement();
@@ -186,7 +195,7 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(-10, results.GetModAccTransmitTimeError(ResultType.MaxHold), 3);
 			Assert.True(results.SpectralMaskPassFail);
 			Assert.False(results.ADCOverloaded);
-			Assert.Equal(1024, results.GetIterationCount(MeasId.AveragePower, ResultType.Live));
+			Assert.Equal(1, results.GetIterationCount(MeasId.AveragePower, ResultType.Live));
 			foreach (var t in results.GetType().GetMethods().Where(t => t.ReturnType == typeof(TraceData) && t.GetParameters().Length == 0))
 				Assert.Equal(1024, ((TraceData)t.Invoke(results, null)).YData.Length);
 			TraceData trace = results.GetAcprTrace(ResultType.Live);
@@ -201,6 +210,9 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(-20, m.Results.AveragePower, 3);
 			Assert.Equal(-10, copy.AveragePower, 3);
 			Assert.Equal(1e9, copy.CaptureData.CentreFrequency);
+			m.Measurement.ResetIterationCount(MeasId.AveragePower, ResultType.Live);
+			m.StartMeasurement();
+			Assert.Equal(new[] { 3, 1 }, new[] { results.GetIterationCount(MeasId.AveragePower, ResultType.Mean), results.GetIterationCount(MeasId.AveragePower, ResultType.Live) });
 			m.DestroyObject();
 		}
 

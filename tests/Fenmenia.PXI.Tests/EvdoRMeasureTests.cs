@@ -119,10 +119,11 @@ namespace Fenmenia.PXI.Tests
 			var seen = new List<string>();
 			setup.ParameterConflict += (s, a) => seen.Add("event " + a.ParameterId + " " + a.State);
 			setup.AddParameterConflictHandler(_1xEvdoRParamId.CentreFrequency, (s, a) => seen.Add("handler " + a.State));
+			setup.AddMeasurementConflictHandler(MeasId.AveragePower, (s, a) => seen.Add("meas " + a.MeasurementId + " " + a.State));
 			m.Warning += (s, a) => seen.Add("warning " + a.Warning);
 
 			setup.CentreFrequency = 7e9;
-			Assert.Equal(new[] { "event CentreFrequency True", "handler True", "warning ParameterConflicted" }, seen);
+			Assert.Equal(new[] { "event CentreFrequency True", "handler True", "meas AveragePower True", "warning ParameterConflicted" }, seen);
 			Assert.False(setup.GetParameterValidity(_1xEvdoRParamId.CentreFrequency));
 			Assert.Equal(new[] { 2 }, setup.GetParameterConflicts(_1xEvdoRParamId.CentreFrequency));
 			Assert.Equal(new[] { _1xEvdoRParamId.CentreFrequency }, setup.GetParametersAssociatedWithConflict(2));
@@ -133,7 +134,7 @@ namespace Fenmenia.PXI.Tests
 
 			seen.Clear();
 			setup.CentreFrequency = 2e9;
-			Assert.Equal(new[] { "event CentreFrequency False", "handler False" }, seen);
+			Assert.Equal(new[] { "event CentreFrequency False", "handler False", "meas AveragePower False" }, seen);
 			Assert.True(setup.GetMeasurementValidity(MeasId.AveragePower));
 			Assert.Empty(setup.GetParameterConflicts(_1xEvdoRParamId.CentreFrequency));
 			m.StartMeasurement();
@@ -157,6 +158,8 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(1e9, asked);
 			Assert.Equal(-13, m.Results.AveragePower, 3);
 			Assert.True(m.ResultsAvailable && m.NewResultsAvailable);
+			m.GetResultsSet();
+			Assert.False(m.NewResultsAvailable);
 			Assert.Equal(CaptureState.Idle, m.Measurement.CaptureState);
 			Assert.False(m.Measurement.RunState);
 			m.AbortMeasurement();
@@ -192,7 +195,7 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(-10, results.GetModAccEvmRms(ResultType.Mean), 3);
 			Assert.True(results.SpectralMaskPassFail);
 			Assert.False(results.ADCOverloaded);
-			Assert.Equal(1024, results.GetIterationCount(MeasId.AveragePower, ResultType.Live));
+			Assert.Equal(1, results.GetIterationCount(MeasId.AveragePower, ResultType.Live));
 			TraceData trace = results.GetAcprTrace(ResultType.Live);
 			Assert.Equal(3, trace.XData[3]);
 			Assert.Equal(-10, trace.YData[3], 3);
@@ -208,6 +211,9 @@ namespace Fenmenia.PXI.Tests
 			m.StartMeasurement();
 			Assert.Equal(-20, m.Results.AveragePower, 3);
 			Assert.Equal(-10, copy.AveragePower, 3);
+			m.Measurement.ResetIterationCount(MeasId.AveragePower, ResultType.Live);
+			m.StartMeasurement();
+			Assert.Equal(new[] { 3, 1 }, new[] { results.GetIterationCount(MeasId.AveragePower, ResultType.Mean), results.GetIterationCount(MeasId.AveragePower, ResultType.Live) });
 			m.DestroyObject();
 		}
 

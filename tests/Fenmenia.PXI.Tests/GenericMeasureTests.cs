@@ -204,7 +204,8 @@ namespace Fenmenia.PXI.Tests
 				m.UseSyncPattern = true;
 				m.SetACPUserDefined(new[] { -5e6, 5e6 }, new[] { 1e6, 1e6 });
 			});
-			foreach (GenericResults r in new[] { generic.Results, generic.GetResultsSet(), generic.Results.GetDuplicateResults() })
+			GenericResults copy = generic.Results.GetDuplicateResults();
+			foreach (GenericResults r in new[] { generic.Results, generic.GetResultsSet(), copy })
 			{
 				foreach (var p in typeof(GenericResults).GetProperties().Where(p => p.PropertyType == typeof(float) || p.PropertyType == typeof(double)))
 					Assert.Equal(-20, Convert.ToDouble(p.GetValue(r)), 3);
@@ -221,6 +222,10 @@ namespace Fenmenia.PXI.Tests
 				Assert.Equal(-20, r.FM.FrequencyDeviationS, 3);
 				Assert.Equal(-20, r.FM.GetFrequencyDeviationP(ResultType.Mean), 3);
 			}
+			// the duplicate keeps the results it was taken from
+			generic.Measurement.RefLevel = -30;
+			generic.StartMeasurement();
+			Assert.Equal(new[] { -30.0, -20 }, new[] { Math.Round(generic.Results.Power, 3), Math.Round(copy.Power, 3) });
 		}
 
 		[Fact]

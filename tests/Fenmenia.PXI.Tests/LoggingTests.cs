@@ -23,14 +23,16 @@ namespace Fenmenia.PXI.Tests
 		[Fact]
 		public void OneLoggerPerAssemblyUntilDisposed()
 		{
-			Logged(logger =>
+			string text = Logged(logger =>
 			{
 				Assert.Same(logger, FenmeniaLogger.GetInstance());
 				logger.Dispose();
+				logger.WriteLogEntry(LogClass.DebugOut, Verbosity.Low, "after dispose");
 				FenmeniaLogger next = FenmeniaLogger.GetInstance();
 				Assert.NotSame(logger, next);
 				next.Dispose();
 			});
+			Assert.DoesNotContain("after dispose", text);
 		}
 
 		[Fact]

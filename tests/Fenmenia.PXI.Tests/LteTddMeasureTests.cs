@@ -233,15 +233,21 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(MeasureError.NoResultAvailable, Error(() => t.GetResultsSet()));
 			t.StartMeasurement();
 			t.StartMeasurement();
+			Assert.True(t.NewResultsAvailable);
 			LteTddResults set = t.GetResultsSet();
-			foreach (LteTddResults r in new[] { t.Results, set, set.GetDuplicateResults() })
+			Assert.False(t.NewResultsAvailable);
+			LteTddResults copy = set.GetDuplicateResults();
+			foreach (LteTddResults r in new[] { t.Results, set, copy })
 				AllResults(r);
 			Assert.Equal(1024, t.Measurement.GetSupportedOperatingBands().Length);
 			Assert.Equal(2, t.Results.GetIterationCount(Power, ResultType.Live));
 			t.Measurement.ResetIterationCount(Power, ResultType.Live);
+			t.Measurement.DUTOutputLevel = -20;
 			t.StartMeasurement();
 			Assert.Equal(1, t.Results.GetIterationCount(Power, ResultType.Live));
 			Assert.Equal(3, t.Results.GetIterationCount(Power, ResultType.Mean));
+			// the duplicate keeps the results it was taken from
+			Assert.Equal(new[] { -20.0, -10 }, new[] { Math.Round(t.Results.AveragePower, 3), Math.Round(copy.AveragePower, 3) });
 			t.DestroyObject();
 		}
 

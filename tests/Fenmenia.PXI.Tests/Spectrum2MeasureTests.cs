@@ -103,7 +103,8 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(9, m.GetMaxIterationCount(Spectrum2MeasId.ACP, ResultType.Mean));
 			m.SetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.Mean, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, m.GetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.Mean));
-			Assert.True(m.GetValidResultTypes(Spectrum2MeasId.ACP).HasFlag(ResultType.StandardDeviation));
+			Assert.Equal(ResultType.Live | ResultType.Mean, m.GetValidResultTypes(Spectrum2MeasId.ACP));
+			Assert.Equal(ResultType.Live, m.GetValidResultTypes(Spectrum2MeasId.OBW));
 			s.DestroyObject();
 		}
 
@@ -114,11 +115,14 @@ namespace Fenmenia.PXI.Tests
 			Spectrum2Measurement m = s.Measurement;
 			var all = new List<bool>();
 			var centre = new List<bool>();
+			var obw = new List<bool>();
 			m.ParameterConflict += (o, a) => all.Add(a.State);
+			m.AddMeasurementConflictHandler(Spectrum2MeasId.OBW, (o, a) => obw.Add(a.MeasurementId == Spectrum2MeasId.OBW && a.State));
 			m.AddParameterConflictHandler(Spectrum2ParamId.CentreFrequency, (o, a) => centre.Add(a.ParameterId == Spectrum2ParamId.CentreFrequency && a.State));
 			m.CentreFrequency = 7e9;
 			Assert.Equal(new[] { true }, centre);
 			Assert.Equal(new[] { true }, all);
+			Assert.Equal(new[] { true }, obw);
 			Assert.False(m.GetParameterValidity(Spectrum2ParamId.CentreFrequency));
 			Assert.Equal(new[] { 1 }, m.GetParameterConflicts(Spectrum2ParamId.CentreFrequency));
 			Assert.False(m.GetMeasurementValidity(Spectrum2MeasId.PowerVsFreq));
@@ -129,6 +133,7 @@ namespace Fenmenia.PXI.Tests
 			m.CentreFrequency = 6e9;
 			Assert.Equal(new[] { true, false }, centre);
 			Assert.Equal(new[] { true, false }, all);
+			Assert.Equal(new[] { true, false }, obw);
 			Assert.True(m.GetParameterValidity(Spectrum2ParamId.CentreFrequency));
 			Assert.Empty(m.GetMeasurementConflicts(Spectrum2MeasId.PowerVsFreq));
 			s.StartMeasurement();
@@ -205,7 +210,9 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(-20, powers[1023], 3);
 			Assert.All(live.GetACP(ResultType.Live).Concat(live.GetACP()), a => Assert.Equal(-20, a, 3));
 
+			Assert.True(s.NewResultsAvailable);
 			Spectrum2Results set = s.GetResultsSet();
+			Assert.False(s.NewResultsAvailable);
 			Spectrum2Results copy = live.GetDuplicateResults();
 			Assert.Equal(1, live.GetIterationCount(Spectrum2MeasId.OBW, ResultType.Live));
 			s.Measurement.RefLevel = -30;

@@ -130,6 +130,12 @@ namespace Fenmenia.PXI.Tests
 			float[] acp = r.GetAcpResults();
 			Assert.Equal(2048, acp.Length);
 			Assert.All(acp, a => Assert.Equal(-17, a, 3));
+			SpectrumConfiguration c = s.Configuration;
+			c.GetMinSamplingFreq(SpectrumMeasurement.Acp, out double minFreq);
+			c.GetMinMeasurementSpan(SpectrumMeasurement.Acp, out double minSpan);
+			c.GetMinNumSamples(SpectrumMeasurement.Acp, out int numMeas, out int numPre, out int numPost);
+			Assert.Equal(new[] { -17.0, -17, -17 }, new[] { Math.Round(minFreq, 3), Math.Round(minSpan, 3), Math.Round(c.SpectrumStitchOffsetFreq, 3) });
+			Assert.Equal(new[] { 2048, 2048, 2048, 2048, 2048 }, new[] { c.RecommendedFFTSize, c.SpectrumNumStitches, numMeas, numPre, numPost });
 			s.DestroyObject();
 		}
 

@@ -109,10 +109,11 @@ namespace Fenmenia.PXI.Tests
 			SpectrumWarningHandler onWarning = (s, e) => seen.Add(e.Warning.ToString());
 			m.ParameterConflict += onAny;
 			m.AddParameterConflictHandler(SpectrumParamId.CentreFrequency, onCentre);
+			m.AddMeasurementConflictHandler(Id.OBW, (s, e) => seen.Add(e.MeasurementId + " " + e.State));
 			spectrum.Warning += onWarning;
 
 			m.CentreFrequency = 7e9;
-			Assert.Equal(new[] { "CentreFrequency True", "centre True", "ParameterConflicted" }, seen);
+			Assert.Equal(new[] { "CentreFrequency True", "centre True", "OBW True", "ParameterConflicted" }, seen);
 			Assert.False(m.GetParameterValidity(SpectrumParamId.CentreFrequency));
 			Assert.True(m.GetParameterValidity(SpectrumParamId.Span));
 			Assert.Equal(new[] { 2 }, m.GetParameterConflicts(SpectrumParamId.CentreFrequency));
@@ -125,7 +126,7 @@ namespace Fenmenia.PXI.Tests
 			m.RemoveParameterConflictHandler(SpectrumParamId.CentreFrequency, onCentre);
 			spectrum.Warning -= onWarning;
 			m.CentreFrequency = 2e9;
-			Assert.Equal(new[] { "CentreFrequency False" }, seen);
+			Assert.Equal(new[] { "CentreFrequency False", "OBW False" }, seen);
 			Assert.True(m.GetParameterValidity(SpectrumParamId.CentreFrequency));
 			Assert.Empty(m.GetMeasurementConflicts(Id.OBW));
 			spectrum.StartMeasurement();
@@ -201,7 +202,7 @@ namespace Fenmenia.PXI.Tests
 			SpectrumResults set = spectrum.GetResultsSet();
 			Assert.Equal(-5, set.GetAverageSpectralPower(ResultType.Live), 3);
 			Assert.Equal(-5, set.GetDuplicateResults().GetZeroSpanPowerVsTimeTrace().YData[0], 3);
-			Assert.Equal(1024, spectrum.Results.GetDuplicateResults().GetIterationCount(Id.ACP, ResultType.Live));
+			Assert.Equal(1, spectrum.Results.GetDuplicateResults().GetIterationCount(Id.ACP, ResultType.Live));
 		}
 
 		[Fact]

@@ -221,8 +221,11 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(MeasureError.NoResultAvailable, Error(() => t.GetResultsSet()));
 			t.StartMeasurement();
 			t.StartMeasurement();
+			Assert.True(t.NewResultsAvailable);
 			TdscdmaResults set = t.GetResultsSet();
-			foreach (TdscdmaResults r in new[] { t.Results, set, set.GetDuplicateResults() })
+			Assert.False(t.NewResultsAvailable);
+			TdscdmaResults copy = set.GetDuplicateResults();
+			foreach (TdscdmaResults r in new[] { t.Results, set, copy })
 			{
 				var props = typeof(TdscdmaResults).GetProperties().Where(p => p.PropertyType != typeof(TdscdmaCaptureData)).ToArray();
 				Assert.Equal(62, props.Length);
@@ -243,9 +246,12 @@ namespace Fenmenia.PXI.Tests
 			}
 			Assert.Equal(2, t.Results.GetIterationCount(Power, ResultType.Live));
 			t.Measurement.ResetIterationCount(Power, ResultType.Live);
+			t.Measurement.UplinkLevel = -20;
 			t.StartMeasurement();
 			Assert.Equal(1, t.Results.GetIterationCount(Power, ResultType.Live));
 			Assert.Equal(3, t.Results.GetIterationCount(Power, ResultType.Mean));
+			// the duplicate keeps the results it was taken from
+			Assert.Equal(new[] { -20.0, -10 }, new[] { Math.Round(t.Results.TotalPower, 3), Math.Round(copy.TotalPower, 3) });
 			t.DestroyObject();
 		}
 

@@ -230,10 +230,10 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(MeasureError.NoResultAvailable, Fails(() => _ = wlan.Results.ModAccEvmRms));
 			Assert.Equal(MeasureError.NoResultAvailable, Fails(() => wlan.GetResultsSet()));
 			wlan = Measured();
-			WLanResults live = wlan.Results, set = wlan.GetResultsSet();
+			WLanResults live = wlan.Results, set = wlan.GetResultsSet(), copy = set.GetDuplicateResults();
 			live.GetMIMOChannelMatrixElementPolar(0, out float magnitude, out float angle);
 			foreach (double value in new[] { live.PowerProfileAveragePower, live.GetModAccEvmRms(ResultType.Mean), set.ModAccFreqError, magnitude,
-				set.GetDuplicateResults().OBW, live.GetMIMOAntennaResultsSet(1).ChannelEvmRms, live.Stream[1].EvmRms, live.Stream[0].GetRceRms(ResultType.MaxHold) })
+				copy.OBW, live.GetMIMOAntennaResultsSet(1).ChannelEvmRms, live.Stream[1].EvmRms, live.Stream[0].GetRceRms(ResultType.MaxHold) })
 				Assert.Equal(P, value, 3);
 			Assert.Equal(new object[] { N, (double)N, true, true }, new object[] { live.ModAccNumberOfPsduSymbols, live.BurstLength, live.PowerProfilePassFail, live.ModAccVhtSigACrcStatus });
 			float[] acp = live.GetACP(ResultType.Mean);
@@ -251,6 +251,10 @@ namespace Fenmenia.PXI.Tests
 				Assert.Equal(10, trace.XData[10]);
 				Assert.All(trace.YData, y => Assert.Equal(P, y, 3));
 			}
+			// the duplicate keeps the results it was taken from
+			wlan.Measurement.RefLevel = P - 10;
+			wlan.StartMeasurement();
+			Assert.Equal(new double[] { P - 10, P }, new[] { Math.Round(live.OBW, 3), Math.Round(copy.OBW, 3) });
 		}
 
 		[Fact]

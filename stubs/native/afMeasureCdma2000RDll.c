@@ -159,19 +159,25 @@ READ(Measurement_ResultsAvailable_Get, int, "ResultsAvailable")
 /* new results: captures not yet taken as a results set */
 EXPORT int F(Measurement_NewResultsAvailable_Get)(void *h, int *v) { CHECK(h); *v = si_get(h, "Captures", 0) > si_get(h, "Taken", 0); return 0; }
 
-/* per measurement id (and ResultType) */
-EXPORT int F(Measurement_Enabled_Set)(void *h, int id, int state) { CHECK(h); si_set(h, "Enabled", id, state); return 0; }
+/* per measurement id (and ResultType): a Set reaches every id where the id is All (-1), and each type
+ * bit it sets (si_set_meas); a Get reads one id and one type */
+EXPORT int F(Measurement_Enabled_Set)(void *h, int id, int state) { CHECK(h); si_set_meas(h, "Enabled", id, 0, state, NUM_MEAS_IDS, 0); return 0; }
 EXPORT int F(Measurement_Enabled_Get)(void *h, int id, int *state) { CHECK(h); *state = (int)si_get(h, "Enabled", id); return 0; }
 EXPORT int F(ResultTypes_Set)(void *h, int id, int types) { CHECK(h); si_set(h, "ResultTypes", id, types); return 0; }
 EXPORT int F(ResultTypes_Get)(void *h, int id, int *types) { CHECK(h); *types = (int)si_get(h, "ResultTypes", id); return 0; }
 /* the result types the stand-in gives for a measurement are those asked for */
 EXPORT int F(ValidResultTypes_Get)(void *h, int id, int *types) { return F(ResultTypes_Get)(h, id, types); }
-EXPORT int F(MaxIterationCount_Set)(void *h, int id, int type, int v) { CHECK(h); si_set(h, "MaxIterationCount", PER_TYPE(id, type), v); return 0; }
+EXPORT int F(MaxIterationCount_Set)(void *h, int id, int types, int v) { CHECK(h); si_set_meas(h, "MaxIterationCount", id, types, v, NUM_MEAS_IDS, PER_TYPE(1, 0)); return 0; }
 EXPORT int F(MaxIterationCount_Get)(void *h, int id, int type, int *v) { CHECK(h); *v = (int)si_get(h, "MaxIterationCount", PER_TYPE(id, type)); return 0; }
-EXPORT int F(StatisticsOptions_Set)(void *h, int id, int type, int v) { CHECK(h); si_set(h, "StatisticsOptions", PER_TYPE(id, type), v); return 0; }
+EXPORT int F(StatisticsOptions_Set)(void *h, int id, int types, int v) { CHECK(h); si_set_meas(h, "StatisticsOptions", id, types, v, NUM_MEAS_IDS, PER_TYPE(1, 0)); return 0; }
 EXPORT int F(StatisticsOptions_Get)(void *h, int id, int type, int *v) { CHECK(h); *v = (int)si_get(h, "StatisticsOptions", PER_TYPE(id, type)); return 0; }
 /* iterations: the captures since the count was last reset for that measurement id and ResultType */
-EXPORT int F(Reset_IterationCount)(void *h, int id, int type) { CHECK(h); si_set(h, "IterationsReset", PER_TYPE(id, type), si_get(h, "Captures", 0)); return 0; }
+EXPORT int F(Reset_IterationCount)(void *h, int id, int types)
+{
+    CHECK(h);
+    si_set_meas(h, "IterationsReset", id, types, si_get(h, "Captures", 0), NUM_MEAS_IDS, PER_TYPE(1, 0));
+    return 0;
+}
 EXPORT int F(IterationCount_Get)(void *h, int id, int type, int *v)
 {
     int r = si_result(h, SI_NO_RESULT_MEASURE);

@@ -41,7 +41,7 @@
 #define NR(h) int r = si_result(h, SI_NO_RESULT_MEASURE); if (r) return r
 #define P si_block_p(h)
 #define N si_block_n(h)
-#define IX(m, bit) ((m) * 8 + (bit)) /* one index from a measurement id and a ResultType bit */
+#define IX(m, type) ((m) * 128 + (type)) /* one index from a measurement id and a ResultType */
 
 /* the settings: Set stores under the name, Get hands it back (0 where nothing was set) */
 #define SETTINGS(X) \
@@ -148,40 +148,20 @@ static int all_conflicts(void *h, int *ids, int max)
     return n;
 }
 
-/* sets the centre frequency (si_set_centre calls the "ParamConflict" callback) and passes a change
- * of its conflict on to the measurement-conflict callbacks */
+/* sets the centre frequency; a change of its conflict reaches the measurement-conflict callbacks
+ * (si_set_centre_meas) */
 static int centre(void *h, double frequency)
 {
-    int was = si_get(h, "Conflict", PARAM_CENTRE) != 0, now, m;
-    si_set_centre(h, PARAM_CENTRE, frequency);
-    now = si_get(h, "Conflict", PARAM_CENTRE) != 0;
-    for (m = 0; now != was && m < MEAS_COUNT; m++) {
-        void *user;
-        si_conflict_t cb = (si_conflict_t)si_get_cb(h, "MeasConflict", m, &user);
-        if (cb)
-            cb(user, m, now);
-    }
-    return now ? PARAMETER_CONFLICTED : 0;
+    return si_set_centre_meas(h, PARAM_CENTRE, frequency, MEAS_COUNT) ? PARAMETER_CONFLICTED : 0;
 }
 
-/* the ResultType bits of a mask (All: every bit); the first bit of a single type */
-static int has_bit(int types, int bit) { return (types >> bit) & 1; }
+/* the first ResultType bit of a type (All: Live) */
 static int first_bit(int type)
 {
     int b;
     for (b = 0; b < TYPE_BITS; b++)
-        if (has_bit(type, b))
-            return b;
-    return 0;
-}
-
-static int set_per_type(void *h, const char *name, int m, int types, double v)
-{
-    int b;
-    CHECK(h);
-    for (b = 0; b < TYPE_BITS; b++)
-        if (has_bit(types, b))
-            si_set(h, name, IX(m, b), v);
+        if ((type >> b) & 1)
+            return 1 << b;
     return 0;
 }
 
@@ -214,7 +194,7 @@ API(Reset)(void *h)
             if (si_isset(h, per_meas[k], m))
                 si_set(h, per_meas[k], m, 0);
         for (k = 0; k < 3; k++)
-            for (b = 0; b < TYPE_BITS; b++)
+            for (b = 1; b < 1 << TYPE_BITS; b <<= 1)
                 if (si_isset(h, per_type[k], IX(m, b)))
                     si_set(h, per_type[k], IX(m, b), 0);
     }
@@ -294,19 +274,25 @@ API(Measurement_Abort)(void *h)
     return si_measure_abort(h);
 }
 
-API(Measurement_Enabled_Set)(void *h, int m, int state) { CHECK(h); si_set(h, "Enabled", m, state); return 0; }
+API(Measurement_Enabled_Set)(void *h, int m, int state) { CHECK(h); si_set_meas(h, "Enabled", m, 0, state, MEAS_COUNT, 0); return 0; }
 API(Measurement_Enabled_Get)(void *h, int m, int *state) { CHECK(h); *state = (int)si_get(h, "Enabled", m); return 0; }
 API(ResultTypes_Set)(void *h, int m, int types) { CHECK(h); si_set(h, "ResultTypes", m, types); return 0; }
 API(ResultTypes_Get)(void *h, int m, int *types) { CHECK(h); *types = (int)si_get(h, "ResultTypes", m); return 0; }
 /* the result types a measurement can give: Live and those set for it */
 API(ValidResultTypes_Get)(void *h, int m, int *types) { CHECK(h); *types = 1 | (int)si_get(h, "ResultTypes", m); return 0; }
-/* per measurement and ResultType: a Set applies to every type in its mask, a Get reads its first */
-API(MaxIterationCount_Set)(void *h, int m, int types, int n) { return set_per_type(h, "MaxIterationCount", m, types, n); }
+/* per measurement and ResultType: a Set applies to every measurement where m is All (-1) and to every
+ * type in its mask (si_set_meas), a Get reads its first */
+API(MaxIterationCount_Set)(void *h, int m, int types, int n) { CHECK(h); si_set_meas(h, "MaxIterationCount", m, types, n, MEAS_COUNT, IX(1, 0)); return 0; }
 API(MaxIterationCount_Get)(void *h, int m, int type, int *n) { CHECK(h); *n = (int)si_get(h, "MaxIterationCount", IX(m, first_bit(type))); return 0; }
-API(StatisticsOptions_Set)(void *h, int m, int types, int o) { return set_per_type(h, "StatisticsOptions", m, types, o); }
+API(StatisticsOptions_Set)(void *h, int m, int types, int o) { CHECK(h); si_set_meas(h, "StatisticsOptions", m, types, o, MEAS_COUNT, IX(1, 0)); return 0; }
 API(StatisticsOptions_Get)(void *h, int m, int type, int *o) { CHECK(h); *o = (int)si_get(h, "StatisticsOptions", IX(m, first_bit(type))); return 0; }
 /* iterations: the captures since the count was last reset for that measurement and ResultType */
-API(Reset_IterationCount)(void *h, int m, int types) { return set_per_type(h, "IterationsReset", m, types, si_get(h, "Captures", 0)); }
+API(Reset_IterationCount)(void *h, int m, int types)
+{
+    CHECK(h);
+    si_set_meas(h, "IterationsReset", m, types, si_get(h, "Captures", 0), MEAS_COUNT, IX(1, 0));
+    return 0;
+}
 API(IterationCount_Get)(void *h, int m, int type, int *n)
 {
     NR(h);

@@ -24,12 +24,13 @@
 #define SETGET(name, T) \
     API(name##_Set)(void *h, T v) { CHECK(h); si_set(h, #name, 0, v); return 0; } \
     API(name##_Get)(void *h, T *v) { CHECK(h); *v = (T)si_get(h, #name, 0); return 0; }
-/* a pair per measurement id, and per measurement id and ResultType */
+/* a pair per measurement id, and per measurement id and ResultType (a Set reaches every id where m is
+ * All (-1), and each type bit set in t: si_set_meas; a Get reads one of each) */
 #define SETGET_M(name, T) \
     API(name##_Set)(void *h, int m, T v) { CHECK(h); si_set(h, #name, m, v); return 0; } \
     API(name##_Get)(void *h, int m, T *v) { CHECK(h); *v = (T)si_get(h, #name, m); return 0; }
 #define SETGET_MT(name, T) \
-    API(name##_Set)(void *h, int m, int t, T v) { CHECK(h); si_set(h, #name, IX(m, t), v); return 0; } \
+    API(name##_Set)(void *h, int m, int t, T v) { CHECK(h); si_set_meas(h, #name, m, t, v, MEAS_COUNT, IX(1, 0)); return 0; } \
     API(name##_Get)(void *h, int m, int t, T *v) { CHECK(h); *v = (T)si_get(h, #name, IX(m, t)); return 0; }
 /* a read-only value: a stored setting, or a result computed from the captured block */
 #define GET(name, T, value) API(name)(void *h, T *v) { CHECK(h); *v = (T)(value); return 0; }
@@ -173,7 +174,7 @@ API(Measurement_InstallResultsAvailableCallback)(void *h, void *fn, void *user) 
 API(InstallGetLossHandler)(void *h, void *fn, void *user) { CHECK(h); si_set_cb(h, "GetLoss", 0, fn, user); return 0; }
 
 /* per measurement */
-API(Measurement_Enabled_Set)(void *h, int m, int state) { CHECK(h); si_set(h, "Enabled", m, state); return 0; }
+API(Measurement_Enabled_Set)(void *h, int m, int state) { CHECK(h); si_set_meas(h, "Enabled", m, 0, state, MEAS_COUNT, 0); return 0; }
 API(Measurement_Enabled_Get)(void *h, int m, int *state) { CHECK(h); *state = (int)si_get(h, "Enabled", m); return 0; }
 SETGET_M(ResultTypes, int)
 SETGET_MT(MaxIterationCount, int)
@@ -181,7 +182,12 @@ SETGET_MT(StatisticsOptions, int)
 /* the result types a measurement can give: Live and those set for it */
 API(ValidResultTypes_Get)(void *h, int m, int *types) { CHECK(h); *types = 1 | (int)si_get(h, "ResultTypes", m); return 0; }
 /* iterations: the captures made since the count was last reset for that measurement and type */
-API(Reset_IterationCount)(void *h, int m, int t) { CHECK(h); si_set(h, "IterationsReset", IX(m, t), si_get(h, "Captures", 0)); return 0; }
+API(Reset_IterationCount)(void *h, int m, int t)
+{
+    CHECK(h);
+    si_set_meas(h, "IterationsReset", m, t, si_get(h, "Captures", 0), MEAS_COUNT, IX(1, 0));
+    return 0;
+}
 API(IterationCount_Get)(void *h, int m, int t, int *n)
 {
     RESULT_OK(h);

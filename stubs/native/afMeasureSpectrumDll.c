@@ -19,9 +19,10 @@
 #define PAIR(name, type) \
     EXPORT int afMeasureSpectrumDll_##name##_Set(void *h, type v) { CHECK(h); si_set(h, #name, 0, v); return 0; } \
     EXPORT int afMeasureSpectrumDll_##name##_Get(void *h, type *v) { CHECK(h); *v = (type)si_get(h, #name, 0); return 0; }
-/* a Set/Get pair per measurement id and result type */
+/* a Set/Get pair per measurement id and result type (a Set reaches every id where meas is
+ * SpectrumMeasId.All, -1, and each result type bit set in rts: si_set_meas) */
 #define MEAS_RT_PAIR(name) \
-    EXPORT int afMeasureSpectrumDll_##name##_Set(void *h, int meas, int rts, int v) { CHECK(h); set_meas(h, #name, meas, rts, v); return 0; } \
+    EXPORT int afMeasureSpectrumDll_##name##_Set(void *h, int meas, int rts, int v) { CHECK(h); si_set_meas(h, #name, meas, rts, v, NMEAS, 128); return 0; } \
     EXPORT int afMeasureSpectrumDll_##name##_Get(void *h, int meas, int rt, int *v) { CHECK(h); *v = (int)si_get(h, #name, meas * 128 + rt); return 0; }
 /* results with no Set twin: P for floating values, N for counts */
 #define RES_P(name, type) \
@@ -38,20 +39,6 @@
     TRACE_LENGTH_VALUE(name) \
     EXPORT int afMeasureSpectrumDll_##name##_GetTrace(void *h, double *x, double *y, int points) \
         { RESULT(h); si_trace(h, 0, x, y, points); return 0; }
-
-/* SpectrumMeasId.All (-1) reaches every measurement; index = meas * 128 + each result type bit
- * (meas alone where rts is 0) */
-static void set_meas(void *h, const char *name, int meas, int rts, double v)
-{
-    int m, b;
-    for (m = meas < 0 ? 0 : meas; m <= (meas < 0 ? NMEAS - 1 : meas); m++) {
-        if (!rts)
-            si_set(h, name, m, v);
-        for (b = 1; b <= 64; b <<= 1)
-            if (rts & b)
-                si_set(h, name, m * 128 + b, v);
-    }
-}
 
 EXPORT int afMeasureSpectrumDll_CreateObject(void **h) { *h = si_create(); return 0; }
 EXPORT int afMeasureSpectrumDll_DestroyObject(void *h) { return si_destroy(h); }
@@ -219,7 +206,7 @@ EXPORT int afMeasureSpectrumDll_Measurement_Abort(void *h) { return si_measure_a
 EXPORT int afMeasureSpectrumDll_Measurement_Enabled_Set(void *h, int meas, int state)
 {
     CHECK(h);
-    set_meas(h, "Enabled", meas, 0, state);
+    si_set_meas(h, "Enabled", meas, 0, state, NMEAS, 0);
     return 0;
 }
 
@@ -233,7 +220,7 @@ EXPORT int afMeasureSpectrumDll_Measurement_Enabled_Get(void *h, int meas, int *
 EXPORT int afMeasureSpectrumDll_ResultTypes_Set(void *h, int meas, int rts)
 {
     CHECK(h);
-    set_meas(h, "ResultTypes", meas, 0, rts);
+    si_set_meas(h, "ResultTypes", meas, 0, rts, NMEAS, 0);
     return 0;
 }
 
@@ -257,7 +244,7 @@ MEAS_RT_PAIR(StatisticsOptions)
 EXPORT int afMeasureSpectrumDll_Reset_IterationCount(void *h, int meas, int rts)
 {
     CHECK(h);
-    set_meas(h, "IterationsReset", meas, rts, si_get(h, "Captures", 0));
+    si_set_meas(h, "IterationsReset", meas, rts, si_get(h, "Captures", 0), NMEAS, 128);
     return 0;
 }
 

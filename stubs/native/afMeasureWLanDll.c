@@ -43,10 +43,15 @@
 #define SETGET_I(name, T) \
     API(name##_Set)(void *h, int i, T v) { CHECK(h); si_set(h, #name, i, v); return 0; } \
     API(name##_Get)(void *h, int i, T *v) { CHECK(h); *v = (T)si_get(h, #name, i); return 0; }
-/* the same, per pair of indices (measurement and ResultType, digitizer and port) */
+/* the same, per pair of indices (digitizer and port) */
 #define SETGET_II(name, T) \
     API(name##_Set)(void *h, int i, int j, T v) { CHECK(h); si_set(h, #name, IX(i, j), v); return 0; } \
     API(name##_Get)(void *h, int i, int j, T *v) { CHECK(h); *v = (T)si_get(h, #name, IX(i, j)); return 0; }
+/* per measurement and ResultType: a Set reaches every measurement where m is All (-1), and each type
+ * bit set in types (si_set_meas); a Get reads one of each */
+#define SETGET_MT(name, T) \
+    API(name##_Set)(void *h, int m, int types, T v) { CHECK(h); si_set_meas(h, #name, m, types, v, MEAS_COUNT, IX(1, 0)); return 0; } \
+    API(name##_Get)(void *h, int m, int type, T *v) { CHECK(h); *v = (T)si_get(h, #name, IX(m, type)); return 0; }
 
 /* a result with no Set twin: the value once a block is captured, else "no result available" */
 #define RESULT(name, T, value) \
@@ -335,16 +340,21 @@ API(Measurement_Abort)(void *h)
     return si_measure_abort(h);
 }
 
-API(Measurement_Enabled_Set)(void *h, int m, int state) { CHECK(h); si_set(h, "Enabled", m, state); return 0; }
+API(Measurement_Enabled_Set)(void *h, int m, int state) { CHECK(h); si_set_meas(h, "Enabled", m, 0, state, MEAS_COUNT, 0); return 0; }
 API(Measurement_Enabled_Get)(void *h, int m, int *state) { CHECK(h); *state = (int)si_get(h, "Enabled", m); return 0; }
 SETGET_I(ResultTypes, int)
-SETGET_II(MaxIterationCount, int)
-SETGET_II(StatisticsOptions, int)
+SETGET_MT(MaxIterationCount, int)
+SETGET_MT(StatisticsOptions, int)
 SETGET(Measurement_RunMode, int)
 /* the result types a measurement can give: Live and those set for it */
 API(ValidResultTypes_Get)(void *h, int m, int *types) { CHECK(h); *types = 1 | (int)si_get(h, "ResultTypes", m); return 0; }
 /* iterations: the captures since the count was last reset for that measurement and ResultType */
-API(Reset_IterationCount)(void *h, int m, int type) { CHECK(h); si_set(h, "IterationsReset", IX(m, type), si_get(h, "Captures", 0)); return 0; }
+API(Reset_IterationCount)(void *h, int m, int type)
+{
+    CHECK(h);
+    si_set_meas(h, "IterationsReset", m, type, si_get(h, "Captures", 0), MEAS_COUNT, IX(1, 0));
+    return 0;
+}
 API(IterationCount_Get)(void *h, int m, int type, int *n) { CHECK(h); *n = (int)(si_get(h, "Captures", 0) - si_get(h, "IterationsReset", IX(m, type))); return 0; }
 API(Measurement_CaptureState_Get)(void *h, int *state) { CHECK(h); *state = CAPTURE_IDLE; return 0; }
 API(Measurement_RunState_Get)(void *h, int *running) { CHECK(h); *running = (int)si_get(h, "Running", 0); return 0; }

@@ -361,6 +361,18 @@ int si_set_centre_meas(void *h, int paramId, double frequency, int measCount)
     return now;
 }
 
+void si_set_meas(void *h, const char *name, int meas, int types, double v, int measCount, int stride)
+{
+    int m, t;
+    for (m = meas < 0 ? 0 : meas; m <= (meas < 0 ? measCount - 1 : meas); m++) {
+        if (!stride)
+            si_set(h, name, m, v);
+        for (t = 1; stride && t <= 64; t <<= 1)
+            if (types & t)
+                si_set(h, name, m * stride + t, v);
+    }
+}
+
 void *si_duplicate(void *h)
 {
     object *o = find(h);

@@ -89,6 +89,10 @@ void si_set_centre(void *h, int paramId, double frequency);
 /* si_set_centre, and a change of that conflict reaches the "MeasConflict" callbacks of the
  * measurement ids 0 .. measCount - 1; returns 1 while the conflict stands */
 int si_set_centre_meas(void *h, int paramId, double frequency, int measCount);
+/* a value per measurement id: stores v under name for the id meas, or for every id 0 .. measCount - 1
+ * where meas is -1 (the MeasId All); at the index meas when stride is 0, else at meas * stride + t for
+ * each ResultType bit t (Live .. StandardDeviation) set in types */
+void si_set_meas(void *h, const char *name, int meas, int types, double v, int measCount, int stride);
 /* a results set's duplicate: a new object holding a copy of h's values, arrays, strings and block
  * (its callbacks stay with h) */
 void *si_duplicate(void *h);

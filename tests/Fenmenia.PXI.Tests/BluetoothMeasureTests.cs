@@ -130,6 +130,15 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(0, m.GetMaxIterationCount(devm, ResultType.MaxHold));
 			m.SetStatisticsOptions(devm, ResultType.Mean, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, m.GetStatisticsOptions(devm, ResultType.Mean));
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			m.SetEnabled(BluetoothMeasId.All, true);
+			m.SetMaxIterationCount(BluetoothMeasId.All, ResultType.Live, 7);
+			m.SetMaxIterationCount(devm, ResultType.Live | ResultType.Mean, 9);
+			m.SetStatisticsOptions(devm, ResultType.All, StatisticsOptions.Rolling);
+			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { m.GetEnabled(BluetoothMeasId.DeltaF1Average),
+				m.GetMaxIterationCount(BluetoothMeasId.DeltaF1Average, ResultType.Live), m.GetMaxIterationCount(devm, ResultType.Mean), m.GetStatisticsOptions(devm, ResultType.MaxHold) });
+			m.SetEnabled(BluetoothMeasId.All, false);
+			Assert.False(m.GetEnabled(devm));
 			b.DestroyObject();
 		}
 
@@ -243,6 +252,9 @@ namespace Fenmenia.PXI.Tests
 			// the duplicate keeps the results it was taken from
 			Assert.Equal(new[] { -20.0, -10 }, new[] { Math.Round(b.Results.GfskAveragePower, 3), Math.Round(copy.GfskAveragePower, 3) });
 			Assert.Equal(new[] { 2, 2 }, new[] { copy.PskCumulativeBlockCount, copy.GetIterationCount(Power, ResultType.Live) });
+			b.Measurement.ResetIterationCount(BluetoothMeasId.All, ResultType.All);
+			b.StartMeasurement();
+			Assert.Equal(1, b.Results.GetIterationCount(BluetoothMeasId.DeltaF1Average, ResultType.Mean));
 			b.DestroyObject();
 		}
 

@@ -96,6 +96,15 @@ namespace Fenmenia.PXI.Tests
 			setup.SetStatisticsOptions(id, ResultType.Mean, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, setup.GetStatisticsOptions(id, ResultType.Mean));
 			setup.ResetIterationCount(id, ResultType.Mean);
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			setup.SetEnabled(MeasId.All, true);
+			setup.SetMaxIterationCount(MeasId.All, ResultType.Live, 7);
+			setup.SetMaxIterationCount(id, ResultType.Live | ResultType.Mean, 9);
+			setup.SetStatisticsOptions(id, ResultType.All, StatisticsOptions.Rolling);
+			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { setup.GetEnabled(MeasId.AveragePower),
+				setup.GetMaxIterationCount(MeasId.AveragePower, ResultType.Live), setup.GetMaxIterationCount(id, ResultType.Mean), setup.GetStatisticsOptions(id, ResultType.MaxHold) });
+			setup.SetEnabled(MeasId.All, false);
+			Assert.False(setup.GetEnabled(id));
 
 			setup.SetSpectralMaskUserDefined(new[] { 1e6, 2e6 }, new[] { -30f, -40f });
 			setup.GetSpectralMaskUserDefined(out double[] freqs, out float[] levels);
@@ -214,6 +223,9 @@ namespace Fenmenia.PXI.Tests
 			m.Measurement.ResetIterationCount(MeasId.AveragePower, ResultType.Live);
 			m.StartMeasurement();
 			Assert.Equal(new[] { 3, 1 }, new[] { results.GetIterationCount(MeasId.AveragePower, ResultType.Mean), results.GetIterationCount(MeasId.AveragePower, ResultType.Live) });
+			m.Measurement.ResetIterationCount(MeasId.All, ResultType.All);
+			m.StartMeasurement();
+			Assert.Equal(1, m.Results.GetIterationCount(MeasId.Ccdf, ResultType.Mean));
 			m.DestroyObject();
 		}
 

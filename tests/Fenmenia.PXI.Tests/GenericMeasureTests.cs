@@ -143,6 +143,12 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(new[] { 5, 0 }, new[] { m.GetMaxIterationCount(Power, ResultType.MinHold), m.GetMaxIterationCount(Power, ResultType.MaxHold) });
 			m.SetStatisticsOptions(Power, ResultType.All, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, m.GetStatisticsOptions(Power, ResultType.StandardDeviation));
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			m.SetEnabled(GenericMeasId.All, true);
+			m.SetMaxIterationCount(GenericMeasId.All, ResultType.Live, 7);
+			Assert.Equal(new object[] { true, 7 }, new object[] { m.GetEnabled(GenericMeasId.Ccdf), m.GetMaxIterationCount(GenericMeasId.Ccdf, ResultType.Live) });
+			m.SetEnabled(GenericMeasId.All, false);
+			Assert.False(m.GetEnabled(Power));
 		}
 
 		[Fact]
@@ -247,6 +253,9 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(0, r.GetIterationCount(Power, ResultType.Mean));
 			generic.StartMeasurement();
 			Assert.Equal(1, r.GetIterationCount(Power, ResultType.Live));
+			generic.Measurement.ResetIterationCount(GenericMeasId.All, ResultType.All);
+			generic.StartMeasurement();
+			Assert.Equal(1, r.GetIterationCount(GenericMeasId.Ccdf, ResultType.Mean));
 		}
 
 		[Fact]

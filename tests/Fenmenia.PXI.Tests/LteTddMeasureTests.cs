@@ -116,6 +116,15 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(20, m.GetMaxIterationCount(evm, ResultType.Mean));
 			m.SetStatisticsOptions(evm, ResultType.Mean, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, m.GetStatisticsOptions(evm, ResultType.Mean));
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			m.SetEnabled(LteTddMeasID.All, true);
+			m.SetMaxIterationCount(LteTddMeasID.All, ResultType.Live, 7);
+			m.SetMaxIterationCount(evm, ResultType.Live | ResultType.Mean, 9);
+			m.SetStatisticsOptions(evm, ResultType.All, StatisticsOptions.Rolling);
+			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { m.GetEnabled(Power),
+				m.GetMaxIterationCount(Power, ResultType.Live), m.GetMaxIterationCount(evm, ResultType.Mean), m.GetStatisticsOptions(evm, ResultType.MaxHold) });
+			m.SetEnabled(LteTddMeasID.All, false);
+			Assert.False(m.GetEnabled(evm));
 			t.DestroyObject();
 		}
 
@@ -248,6 +257,9 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(3, t.Results.GetIterationCount(Power, ResultType.Mean));
 			// the duplicate keeps the results it was taken from
 			Assert.Equal(new[] { -20.0, -10 }, new[] { Math.Round(t.Results.AveragePower, 3), Math.Round(copy.AveragePower, 3) });
+			t.Measurement.ResetIterationCount(LteTddMeasID.All, ResultType.All);
+			t.StartMeasurement();
+			Assert.Equal(1, t.Results.GetIterationCount(LteTddMeasID.EvmRms, ResultType.Mean));
 			t.DestroyObject();
 		}
 

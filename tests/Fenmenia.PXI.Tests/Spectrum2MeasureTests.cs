@@ -103,6 +103,15 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(9, m.GetMaxIterationCount(Spectrum2MeasId.ACP, ResultType.Mean));
 			m.SetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.Mean, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, m.GetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.Mean));
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			m.SetEnabled(Spectrum2MeasId.All, true);
+			m.SetMaxIterationCount(Spectrum2MeasId.All, ResultType.Live, 7);
+			m.SetMaxIterationCount(Spectrum2MeasId.ACP, ResultType.Live | ResultType.Mean, 9);
+			m.SetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.All, StatisticsOptions.Rolling);
+			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { m.GetEnabled(Spectrum2MeasId.OBW),
+				m.GetMaxIterationCount(Spectrum2MeasId.OBW, ResultType.Live), m.GetMaxIterationCount(Spectrum2MeasId.ACP, ResultType.Mean), m.GetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.MaxHold) });
+			m.SetEnabled(Spectrum2MeasId.All, false);
+			Assert.False(m.GetEnabled(Spectrum2MeasId.ACP));
 			Assert.Equal(ResultType.Live | ResultType.Mean, m.GetValidResultTypes(Spectrum2MeasId.ACP));
 			Assert.Equal(ResultType.Live, m.GetValidResultTypes(Spectrum2MeasId.OBW));
 			s.DestroyObject();
@@ -223,6 +232,9 @@ namespace Fenmenia.PXI.Tests
 			s.Measurement.ResetIterationCount(Spectrum2MeasId.OBW, ResultType.Live);
 			Assert.Equal(0, live.GetIterationCount(Spectrum2MeasId.OBW, ResultType.Live));
 			Assert.Equal(2, live.GetIterationCount(Spectrum2MeasId.ACP, ResultType.Live));
+			s.Measurement.ResetIterationCount(Spectrum2MeasId.All, ResultType.All);
+			s.StartMeasurement();
+			Assert.Equal(1, live.GetIterationCount(Spectrum2MeasId.OBW, ResultType.Mean));
 			copy.DestroyObject();
 
 			s.Reset();

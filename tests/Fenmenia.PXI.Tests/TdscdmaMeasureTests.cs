@@ -140,6 +140,15 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(0, m.GetMaxIterationCount(aclr, ResultType.MaxHold));
 			m.SetStatisticsOptions(aclr, ResultType.Mean, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, m.GetStatisticsOptions(aclr, ResultType.Mean));
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			m.SetEnabled(TdscdmaMeasId.All, true);
+			m.SetMaxIterationCount(TdscdmaMeasId.All, ResultType.Live, 7);
+			m.SetMaxIterationCount(aclr, ResultType.Live | ResultType.Mean, 9);
+			m.SetStatisticsOptions(aclr, ResultType.All, StatisticsOptions.Rolling);
+			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { m.GetEnabled(TdscdmaMeasId.Ber),
+				m.GetMaxIterationCount(TdscdmaMeasId.Ber, ResultType.Live), m.GetMaxIterationCount(aclr, ResultType.Mean), m.GetStatisticsOptions(aclr, ResultType.MaxHold) });
+			m.SetEnabled(TdscdmaMeasId.All, false);
+			Assert.False(m.GetEnabled(aclr));
 			t.DestroyObject();
 		}
 
@@ -252,6 +261,9 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(3, t.Results.GetIterationCount(Power, ResultType.Mean));
 			// the duplicate keeps the results it was taken from
 			Assert.Equal(new[] { -20.0, -10 }, new[] { Math.Round(t.Results.TotalPower, 3), Math.Round(copy.TotalPower, 3) });
+			t.Measurement.ResetIterationCount(TdscdmaMeasId.All, ResultType.All);
+			t.StartMeasurement();
+			Assert.Equal(1, t.Results.GetIterationCount(TdscdmaMeasId.Aclr, ResultType.Mean));
 			t.DestroyObject();
 		}
 

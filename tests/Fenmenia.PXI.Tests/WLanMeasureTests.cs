@@ -124,6 +124,15 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(new object[] { true, false, Mean | ResultType.MaxHold, ResultType.Live | Mean | ResultType.MaxHold, 7, 0, StatisticsOptions.Rolling },
 				new object[] { m.GetEnabled(Obw), m.GetEnabled(WLanMeasId.ACP), m.GetResultTypes(Obw), m.GetValidResultTypes(Obw),
 					m.GetMaxIterationCount(Obw, Mean), m.GetMaxIterationCount(Obw, ResultType.MaxHold), m.GetStatisticsOptions(Obw, Mean) });
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			m.SetEnabled(WLanMeasId.All, true);
+			m.SetMaxIterationCount(WLanMeasId.All, ResultType.Live, 7);
+			m.SetMaxIterationCount(Obw, ResultType.Live | ResultType.Mean, 9);
+			m.SetStatisticsOptions(Obw, ResultType.All, StatisticsOptions.Rolling);
+			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { m.GetEnabled(WLanMeasId.ACP),
+				m.GetMaxIterationCount(WLanMeasId.ACP, ResultType.Live), m.GetMaxIterationCount(Obw, ResultType.Mean), m.GetStatisticsOptions(Obw, ResultType.MaxHold) });
+			m.SetEnabled(WLanMeasId.All, false);
+			Assert.False(m.GetEnabled(Obw));
 
 			m.SetSpectralMaskUserDefined(new[] { -20e6, 20e6 }, new[] { -40f, -30f });
 			m.GetSpectralMaskUserDefined(out double[] freqs, out float[] levels);
@@ -244,6 +253,9 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(2, live.GetIterationCount(Power, ResultType.Live));
 			wlan.Measurement.ResetIterationCount(Power, ResultType.Live);
 			Assert.Equal(0, live.GetIterationCount(Power, ResultType.Live));
+			wlan.Measurement.ResetIterationCount(WLanMeasId.All, ResultType.All);
+			wlan.StartMeasurement();
+			Assert.Equal(1, live.GetIterationCount(WLanMeasId.OBW, ResultType.Mean));
 			foreach (TraceData trace in new[] { live.GetPowerVsTimeTrace(), set.GetPowerVsFreqTrace(ResultType.Mean),
 				live.GetChannelFrequencyResponseTrace(1), live.Stream[1].GetEvmRmsVsCarrierTrace(ResultType.Live) })
 			{

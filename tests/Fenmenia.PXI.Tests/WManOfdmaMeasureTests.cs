@@ -96,6 +96,15 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(5, setup.GetMaxIterationCount(id, ResultType.Mean));
 			setup.SetStatisticsOptions(id, ResultType.Mean, StatisticsOptions.Rolling);
 			Assert.Equal(StatisticsOptions.Rolling, setup.GetStatisticsOptions(id, ResultType.Mean));
+			// All reaches every id, and a Set reaches each ResultType bit it holds
+			setup.SetEnabled(MeasId.All, true);
+			setup.SetMaxIterationCount(MeasId.All, ResultType.Live, 7);
+			setup.SetMaxIterationCount(id, ResultType.Live | ResultType.Mean, 9);
+			setup.SetStatisticsOptions(id, ResultType.All, StatisticsOptions.Rolling);
+			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { setup.GetEnabled(MeasId.OBW),
+				setup.GetMaxIterationCount(MeasId.OBW, ResultType.Live), setup.GetMaxIterationCount(id, ResultType.Mean), setup.GetStatisticsOptions(id, ResultType.MaxHold) });
+			setup.SetEnabled(MeasId.All, false);
+			Assert.False(setup.GetEnabled(id));
 
 			setup.SetSpectralMaskUserDefined(new[] { 1e6, 2e6 }, new[] { -30f, -40f });
 			setup.GetSpectralMaskUserDefined(out double[] freqs, out float[] levels);
@@ -256,6 +265,9 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(-20, m.Results.ModAccEvmRms, 3);
 			Assert.Equal(-10, copy.ModAccEvmRms, 3);
 			Assert.Equal(-10, zoneSet.GetModAccFreqError(ResultType.Live), 3);
+			m.Measurement.ResetIterationCount(MeasId.All, ResultType.All);
+			m.StartMeasurement();
+			Assert.Equal(1, m.Results.GetIterationCount(MeasId.Ccdf, ResultType.Mean));
 			m.DestroyObject();
 		}
 

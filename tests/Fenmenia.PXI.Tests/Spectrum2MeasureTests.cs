@@ -106,9 +106,9 @@ namespace Fenmenia.PXI.Tests
 			// All reaches every id, and a Set reaches each ResultType bit it holds
 			m.SetEnabled(Spectrum2MeasId.All, true);
 			m.SetMaxIterationCount(Spectrum2MeasId.All, ResultType.Live, 7);
-			m.SetMaxIterationCount(Spectrum2MeasId.ACP, ResultType.Live | ResultType.Mean, 9);
+			m.SetMaxIterationCount(Spectrum2MeasId.ACP, ResultType.Live | ResultType.Mean, 5);
 			m.SetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.All, StatisticsOptions.Rolling);
-			Assert.Equal(new object[] { true, 7, 9, StatisticsOptions.Rolling }, new object[] { m.GetEnabled(Spectrum2MeasId.OBW),
+			Assert.Equal(new object[] { true, 7, 5, StatisticsOptions.Rolling }, new object[] { m.GetEnabled(Spectrum2MeasId.OBW),
 				m.GetMaxIterationCount(Spectrum2MeasId.OBW, ResultType.Live), m.GetMaxIterationCount(Spectrum2MeasId.ACP, ResultType.Mean), m.GetStatisticsOptions(Spectrum2MeasId.ACP, ResultType.MaxHold) });
 			m.SetEnabled(Spectrum2MeasId.All, false);
 			Assert.False(m.GetEnabled(Spectrum2MeasId.ACP));

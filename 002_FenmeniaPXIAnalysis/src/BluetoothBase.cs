@@ -35,6 +35,7 @@ namespace Fenmenia.PXI.Analysis
 
 			// A zero handle is never registered, so a non-forced release of such a wrapper frees
 			// nothing.
+			lock (handleTable)
 			if (handle != System.IntPtr.Zero) 
 			{
 				System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
@@ -85,6 +86,7 @@ namespace Fenmenia.PXI.Analysis
 
 		private void Dispose(bool force)
 		{
+			lock (handleTable)
 			if (!disposed)
 			{
 				bool destroy = force;

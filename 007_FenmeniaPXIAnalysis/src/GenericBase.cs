@@ -41,7 +41,7 @@ namespace Fenmenia.PXI.Analysis
                 }
 
                 // add this object to the reference table
-                references.Add(this);
+                references.Add(new WeakReference(this, true));
             }
         }
 
@@ -85,9 +85,10 @@ namespace Fenmenia.PXI.Analysis
                     // remove this object from the reference table, and
                     // check its length.  if no references are left,
                     // the handle must be destroyed.
-                    if (references != null && references.Contains(this))
+                    int index = (references == null) ? -1 : IndexOfReference(references, this);
+                    if (index >= 0)
                     {
-                        references.Remove(this);
+                        references.RemoveAt(index);
                         // Two wrappers sharing a handle give a count of 1 after the first release,
                         // so nothing is destroyed; the second release leaves 0 and destroys the
                         // native object.
@@ -107,6 +108,17 @@ namespace Fenmenia.PXI.Analysis
 
                 disposed = true;
             }
+        }
+
+        // finds the entry in a reference table that refers to the given object
+        private static int IndexOfReference(ArrayList references, GenericBase target)
+        {
+            for (int i = 0; i < references.Count; i++)
+            {
+                if (((WeakReference)references[i]).Target == target)
+                    return i;
+            }
+            return -1;
         }
 
         

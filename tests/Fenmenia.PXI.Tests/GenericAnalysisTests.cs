@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using Fenmenia.PXI.Analysis;
 using Fenmenia.PXI.Analysis.Common;
 using Xunit;
@@ -43,6 +44,22 @@ namespace Fenmenia.PXI.Tests
 				Assert.Equal(new Version(1, 0, 0, 0), g.GetVersion());
 				g.DestroyObject();
 			});
+		}
+
+		[MethodImpl(MethodImplOptions.NoInlining)]
+		static GenericConfiguration ConfigurationOfADroppedAnalyser()
+		{
+			return new Generic().Configuration;
+		}
+
+		[Fact]
+		public void AnalyserDroppedWithoutDestroyObjectIsReleasedByTheCollector()
+		{
+			GenericConfiguration configuration = ConfigurationOfADroppedAnalyser();
+			GC.Collect();
+			GC.WaitForPendingFinalizers();
+			configuration.DestroyObject();
+			Assert.Equal(MeasError.InvalidDllID, Assert.Throws<AnalysisErrorException>(() => configuration.SamplingFreq).ErrorCode);
 		}
 
 		[Fact]

@@ -418,10 +418,10 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetEvmRmsSlotResults(Int32 numSlots)
         {
             // The buffer length comes from NumSlotsAnalysed, which is one more native call, while
-            // numSlots is the count handed to the engine. Callers normally pass NumSlotsAnalysed
+            // numSlots, capped at the buffer length, is the count handed to the engine. Callers normally pass NumSlotsAnalysed
             // so that the two agree. The same pattern repeats in every per-slot getter below.
             float[] evmRmsSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Evm_Rms_GetSlotResults(Handle, evmRmsSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Evm_Rms_GetSlotResults(Handle, evmRmsSlotResults, Math.Min(numSlots, evmRmsSlotResults.Length)));
             return evmRmsSlotResults;
         }
 
@@ -431,7 +431,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChipEvmPeakSlotResults(Int32 numSlots)
         {
             float[] chipEvmPeakSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_Evm_Peak_GetSlotResults(Handle, chipEvmPeakSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_Evm_Peak_GetSlotResults(Handle, chipEvmPeakSlotResults, Math.Min(numSlots, chipEvmPeakSlotResults.Length)));
             return chipEvmPeakSlotResults;
         }
 
@@ -443,7 +443,7 @@ namespace Fenmenia.PXI.Analysis
             // Peak positions come back as integer indices rather than levels, which is why this
             // buffer is int[] while the matching peak getter uses float[].
             int[] chipEvmPeakPositionSlotResults = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_Evm_PeakPosition_GetSlotResults(Handle, chipEvmPeakPositionSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_Evm_PeakPosition_GetSlotResults(Handle, chipEvmPeakPositionSlotResults, Math.Min(numSlots, chipEvmPeakPositionSlotResults.Length)));
             return chipEvmPeakPositionSlotResults;
         }
 
@@ -453,7 +453,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetMagnitudeErrorRmsSlotResults(Int32 numSlots)
         {
             float[] magnitudeErrorRmsSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_MagnitudeError_Rms_GetSlotResults(Handle, magnitudeErrorRmsSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_MagnitudeError_Rms_GetSlotResults(Handle, magnitudeErrorRmsSlotResults, Math.Min(numSlots, magnitudeErrorRmsSlotResults.Length)));
             return magnitudeErrorRmsSlotResults;
         }
 
@@ -463,7 +463,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChipMagnitudeErrorPeakSlotResults(Int32 numSlots)
         {
             float[] chipMagnitudeErrorPeakSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_MagnitudeError_Peak_GetSlotResults(Handle, chipMagnitudeErrorPeakSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_MagnitudeError_Peak_GetSlotResults(Handle, chipMagnitudeErrorPeakSlotResults, Math.Min(numSlots, chipMagnitudeErrorPeakSlotResults.Length)));
             return chipMagnitudeErrorPeakSlotResults;
         }
 
@@ -473,7 +473,7 @@ namespace Fenmenia.PXI.Analysis
         public Int32[] GetChipMagnitudeErrorPeakPositionSlotResults(Int32 numSlots)
         {
             int[] chipMagnitudeErrorPeakPositionSlotResults = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_MagnitudeError_PeakPosition_GetSlotResults(Handle, chipMagnitudeErrorPeakPositionSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_MagnitudeError_PeakPosition_GetSlotResults(Handle, chipMagnitudeErrorPeakPositionSlotResults, Math.Min(numSlots, chipMagnitudeErrorPeakPositionSlotResults.Length)));
             return chipMagnitudeErrorPeakPositionSlotResults;
         }
 
@@ -483,7 +483,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetPhaseErrorRmsSlotResults(Int32 numSlots)
         {
             float[] phaseErrorRmsSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_PhaseError_Rms_GetSlotResults(Handle, phaseErrorRmsSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_PhaseError_Rms_GetSlotResults(Handle, phaseErrorRmsSlotResults, Math.Min(numSlots, phaseErrorRmsSlotResults.Length)));
             return phaseErrorRmsSlotResults;
         }
 
@@ -493,7 +493,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChipPhaseErrorPeakSlotResults(Int32 numSlots)
         {
             float[] chipPhaseErrorPeakSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_PhaseError_Peak_GetSlotResults(Handle, chipPhaseErrorPeakSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_PhaseError_Peak_GetSlotResults(Handle, chipPhaseErrorPeakSlotResults, Math.Min(numSlots, chipPhaseErrorPeakSlotResults.Length)));
             return chipPhaseErrorPeakSlotResults;
         }
 
@@ -503,7 +503,7 @@ namespace Fenmenia.PXI.Analysis
         public Int32[] GetChipPhaseErrorPeakPositionSlotResults(Int32 numSlots)
         {
             int[] chipPhaseErrorPeakPositionSlotResults = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_PhaseError_PeakPosition_GetSlotResults(Handle, chipPhaseErrorPeakPositionSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Chip_PhaseError_PeakPosition_GetSlotResults(Handle, chipPhaseErrorPeakPositionSlotResults, Math.Min(numSlots, chipPhaseErrorPeakPositionSlotResults.Length)));
             return chipPhaseErrorPeakPositionSlotResults;
         }
 
@@ -513,7 +513,7 @@ namespace Fenmenia.PXI.Analysis
         public Double[] GetFreqErrorSlotResults(Int32 numSlots)
         {
             double[] freqErrorSlotResults = new double[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_FreqError_GetSlotResults(Handle, freqErrorSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_FreqError_GetSlotResults(Handle, freqErrorSlotResults, Math.Min(numSlots, freqErrorSlotResults.Length)));
             return freqErrorSlotResults;
         }
 
@@ -523,7 +523,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetPcdeSlotResults(Int32 numSlots)
         {
             float[] pcdeSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Pcde_GetSlotResults(Handle, pcdeSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Pcde_GetSlotResults(Handle, pcdeSlotResults, Math.Min(numSlots, pcdeSlotResults.Length)));
             return pcdeSlotResults;
         }
 
@@ -535,7 +535,7 @@ namespace Fenmenia.PXI.Analysis
             // Holds one channelisation code number per slot: the code on which that slot's PCDE
             // was found.
             int[] pcdeChCodesSlotResults = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Pcde_ChCodeNum_GetSlotResults(Handle, pcdeChCodesSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Pcde_ChCodeNum_GetSlotResults(Handle, pcdeChCodesSlotResults, Math.Min(numSlots, pcdeChCodesSlotResults.Length)));
             return pcdeChCodesSlotResults;
         }
 
@@ -545,7 +545,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetPcpichPowerSlotResults(Int32 numSlots)
         {
             float[] pcpichPowerSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_PcpichPower_GetSlotResults(Handle, pcpichPowerSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_PcpichPower_GetSlotResults(Handle, pcpichPowerSlotResults, Math.Min(numSlots, pcpichPowerSlotResults.Length)));
             return pcpichPowerSlotResults;
         }
 
@@ -555,7 +555,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetIQOriginOffsetSlotResults(Int32 numSlots)
         {
             float[] iqOriginOffsetSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_IQOriginOffset_GetSlotResults(Handle, iqOriginOffsetSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_IQOriginOffset_GetSlotResults(Handle, iqOriginOffsetSlotResults, Math.Min(numSlots, iqOriginOffsetSlotResults.Length)));
             return iqOriginOffsetSlotResults;
         }
 
@@ -565,7 +565,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetIQSkewSlotResults(Int32 numSlots)
         {
             float[] iqSkewResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_IQSkew_GetSlotResults(Handle, iqSkewResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_IQSkew_GetSlotResults(Handle, iqSkewResults, Math.Min(numSlots, iqSkewResults.Length)));
             return iqSkewResults;
         }
 
@@ -575,7 +575,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetIQGainImbalanceSlotResults(Int32 numSlots)
         {
             float[] iqGainImbalanceResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_IQGainImbalance_GetSlotResults(Handle, iqGainImbalanceResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_IQGainImbalance_GetSlotResults(Handle, iqGainImbalanceResults, Math.Min(numSlots, iqGainImbalanceResults.Length)));
             return iqGainImbalanceResults;
         }
 
@@ -585,7 +585,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetRrcFilteredPowerSlotResults(Int32 numSlots)
         {
             float[] rrcFilteredPowerSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_RrcFilteredPower_GetSlotResults(Handle, rrcFilteredPowerSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_RrcFilteredPower_GetSlotResults(Handle, rrcFilteredPowerSlotResults, Math.Min(numSlots, rrcFilteredPowerSlotResults.Length)));
             return rrcFilteredPowerSlotResults;
         }
 
@@ -598,7 +598,7 @@ namespace Fenmenia.PXI.Analysis
             // The channel results below are meaningful per slot only together with
             // GetChannelSlotResultsValidity, which reports one validity entry for each slot.
             float[] channelEvmRmsSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Evm_Rms_GetSlotResults(Handle, channelEvmRmsSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Evm_Rms_GetSlotResults(Handle, channelEvmRmsSlotResults, Math.Min(numSlots, channelEvmRmsSlotResults.Length)));
             return channelEvmRmsSlotResults;
         }
 
@@ -608,7 +608,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChannelSymbolEvmPeakSlotResults(Int32 numSlots)
         {
             float[] channelSymbolEvmPeakSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_Evm_Peak_GetSlotResults(Handle, channelSymbolEvmPeakSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_Evm_Peak_GetSlotResults(Handle, channelSymbolEvmPeakSlotResults, Math.Min(numSlots, channelSymbolEvmPeakSlotResults.Length)));
             return channelSymbolEvmPeakSlotResults;
         }
 
@@ -618,7 +618,7 @@ namespace Fenmenia.PXI.Analysis
         public Int32[] GetChannelSymbolEvmPeakPositionSlotResults(Int32 numSlots)
         {
             int[] channelSymbolEvmPeakPositionSlotResults = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_Evm_PeakPosition_GetSlotResults(Handle, channelSymbolEvmPeakPositionSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_Evm_PeakPosition_GetSlotResults(Handle, channelSymbolEvmPeakPositionSlotResults, Math.Min(numSlots, channelSymbolEvmPeakPositionSlotResults.Length)));
             return channelSymbolEvmPeakPositionSlotResults;
         }
 
@@ -628,7 +628,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChannelMagnitudeErrorRmsSlotResults(Int32 numSlots)
         {
             float[] channelMagnitudeErrorRmsSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_MagnitudeError_Rms_GetSlotResults(Handle, channelMagnitudeErrorRmsSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_MagnitudeError_Rms_GetSlotResults(Handle, channelMagnitudeErrorRmsSlotResults, Math.Min(numSlots, channelMagnitudeErrorRmsSlotResults.Length)));
             return channelMagnitudeErrorRmsSlotResults;
         }
 
@@ -638,7 +638,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChannelSymbolMagnitudeErrorPeakSlotResults(Int32 numSlots)
         {
             float[] channelSymbolMagnitudeErrorPeakSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_MagnitudeError_Peak_GetSlotResults(Handle, channelSymbolMagnitudeErrorPeakSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_MagnitudeError_Peak_GetSlotResults(Handle, channelSymbolMagnitudeErrorPeakSlotResults, Math.Min(numSlots, channelSymbolMagnitudeErrorPeakSlotResults.Length)));
             return channelSymbolMagnitudeErrorPeakSlotResults;
         }
 
@@ -648,7 +648,7 @@ namespace Fenmenia.PXI.Analysis
         public Int32[] GetChannelSymbolMagnitudeErrorPeakPositionSlotResults(Int32 numSlots)
         {
             int[] channelSymbolMagnitudeErrorPeakPositionSlotResults = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_MagnitudeError_PeakPosition_GetSlotResults(Handle, channelSymbolMagnitudeErrorPeakPositionSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_MagnitudeError_PeakPosition_GetSlotResults(Handle, channelSymbolMagnitudeErrorPeakPositionSlotResults, Math.Min(numSlots, channelSymbolMagnitudeErrorPeakPositionSlotResults.Length)));
             return channelSymbolMagnitudeErrorPeakPositionSlotResults;
         }
 
@@ -658,7 +658,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChannelPhaseErrorRmsSlotResults(Int32 numSlots)
         {
             float[] channelPhaseErrorRmsSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_PhaseError_Rms_GetSlotResults(Handle, channelPhaseErrorRmsSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_PhaseError_Rms_GetSlotResults(Handle, channelPhaseErrorRmsSlotResults, Math.Min(numSlots, channelPhaseErrorRmsSlotResults.Length)));
             return channelPhaseErrorRmsSlotResults;
         }
 
@@ -668,7 +668,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetChannelSymbolPhaseErrorPeakSlotResults(Int32 numSlots)
         {
             float[] channelSymbolPhaseErrorPeakSlotResults = new float[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_PhaseError_Peak_GetSlotResults(Handle, channelSymbolPhaseErrorPeakSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_PhaseError_Peak_GetSlotResults(Handle, channelSymbolPhaseErrorPeakSlotResults, Math.Min(numSlots, channelSymbolPhaseErrorPeakSlotResults.Length)));
             return channelSymbolPhaseErrorPeakSlotResults;
         }
 
@@ -678,7 +678,7 @@ namespace Fenmenia.PXI.Analysis
         public Int32[] GetChannelSymbolPhaseErrorPeakPositionSlotResults(Int32 numSlots)
         {
             int[] channelSymbolPhaseErrorPeakPositionSlotResults = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_PhaseError_PeakPosition_GetSlotResults(Handle, channelSymbolPhaseErrorPeakPositionSlotResults, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_Symbol_PhaseError_PeakPosition_GetSlotResults(Handle, channelSymbolPhaseErrorPeakPositionSlotResults, Math.Min(numSlots, channelSymbolPhaseErrorPeakPositionSlotResults.Length)));
             return channelSymbolPhaseErrorPeakPositionSlotResults;
         }
 
@@ -690,7 +690,7 @@ namespace Fenmenia.PXI.Analysis
             // One int per slot, in the same slot order as the channel EVM, magnitude error and
             // phase error arrays.
             int[] channelSlotResultsValidity = new int[NumSlotsAnalysed];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_GetSlotResultsValidity(Handle, channelSlotResultsValidity, numSlots));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_Channel_GetSlotResultsValidity(Handle, channelSlotResultsValidity, Math.Min(numSlots, channelSlotResultsValidity.Length)));
             return channelSlotResultsValidity;
         }
 
@@ -794,11 +794,11 @@ namespace Fenmenia.PXI.Analysis
         /// </summary>
         public Double[] GetSpectrumMaskRegionStartFreq(Int32 numRegions)
         {
-            // The buffer is sized by a fresh read of SpectrumMaskNumRegions, while numRegions is
+            // The buffer is sized by a fresh read of SpectrumMaskNumRegions, while numRegions, capped at that length, is
             // the count passed to the engine. The other region getters below follow the same
             // pattern.
             double[] startFreqs = new double[SpectrumMaskNumRegions];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_StartFreq(Handle, startFreqs, numRegions));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_StartFreq(Handle, startFreqs, Math.Min(numRegions, startFreqs.Length)));
             return startFreqs;
         }
 
@@ -809,7 +809,7 @@ namespace Fenmenia.PXI.Analysis
         public Double[] GetSpectrumMaskRegionStopFreq(Int32 numRegions)
         {
             double[] stopFreqs = new double[SpectrumMaskNumRegions];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_StopFreq(Handle, stopFreqs, numRegions));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_StopFreq(Handle, stopFreqs, Math.Min(numRegions, stopFreqs.Length)));
             return stopFreqs;
         }
 
@@ -820,7 +820,7 @@ namespace Fenmenia.PXI.Analysis
         public Double[] GetSpectrumMaskRegionRbw(Int32 numRegions)
         {
             double[] regionRbws = new double[SpectrumMaskNumRegions];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_Rbw(Handle, regionRbws, numRegions));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_Rbw(Handle, regionRbws, Math.Min(numRegions, regionRbws.Length)));
             return regionRbws;
         }
 
@@ -831,7 +831,7 @@ namespace Fenmenia.PXI.Analysis
         public Double[] GetSpectrumMaskRegionFailFreq(Int32 numRegions)
         {
             double[] failFreqs = new double[SpectrumMaskNumRegions];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_FailFreq(Handle, failFreqs, numRegions));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_FailFreq(Handle, failFreqs, Math.Min(numRegions, failFreqs.Length)));
             return failFreqs;
         }
 
@@ -842,7 +842,7 @@ namespace Fenmenia.PXI.Analysis
         public Single[] GetSpectrumMaskRegionFailLevel(Int32 numRegions)
         {
             float[] failLevels = new float[SpectrumMaskNumRegions];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_FailLevel(Handle, failLevels, numRegions));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_FailLevel(Handle, failLevels, Math.Min(numRegions, failLevels.Length)));
             return failLevels;
         }
 
@@ -855,7 +855,7 @@ namespace Fenmenia.PXI.Analysis
             // Holds one pass/fail value per mask region, in the same region order as the start and
             // stop frequency arrays.
             PassFailResult[] faillevels = new PassFailResult[SpectrumMaskNumRegions];
-            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_PassFail(Handle, faillevels, numRegions));
+            Utility.CheckError(Imports.afUmtsDownlinkDll_SpectrumMask_GetRegion_PassFail(Handle, faillevels, Math.Min(numRegions, faillevels.Length)));
             return faillevels;
         }
     }

@@ -144,9 +144,9 @@ namespace Fenmenia.PXI.Maestro.UI.Common
                 }
             }
 
-            // If the prefixed text is not a defined member, for example a combined flags value or
-            // a name already prefixed, parsing falls back to the unmodified input.
-            if (addPrefix && !Enum.IsDefined(type, str))
+            // If any item of the prefixed text is not a defined member, for example a name already
+            // prefixed, parsing falls back to the unmodified input.
+            if (addPrefix && !IsDefinedList(type, str))
             {
                 str = original;
             }
@@ -169,6 +169,18 @@ namespace Fenmenia.PXI.Maestro.UI.Common
             }
 
             return temp;
+        }
+
+        private static bool IsDefinedList(Type type, string str)
+        {
+            foreach (var item in str.Split(','))
+            {
+                if (!Enum.IsDefined(type, item.Trim()))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
@@ -389,8 +401,7 @@ namespace Fenmenia.PXI.Maestro.UI.Common
             {
                 str = value.ToString();
                 // Flags enums format as "A, B". Splitting on ',' leaves a leading space on each
-                // later item, so StartsWith fails there and the prefix is stripped only from the
-                // first item.
+                // later item, so each item is trimmed before its prefix is stripped.
                 var strItems = str.Split(new[] { ',' });
                 var customAttrs = valueType.GetCustomAttributes(true);
 
@@ -414,7 +425,7 @@ namespace Fenmenia.PXI.Maestro.UI.Common
                                 strTemp += ", ";
                             }
 
-                            string s = strItems[i];
+                            string s = strItems[i].Trim();
 
                             if (s.StartsWith(prefix))
                             {

@@ -17,6 +17,9 @@ namespace Fenmenia.PXI.Tests
 		[TypeConverter(typeof(MaestroEnumTypeConverter)), Prefix("afPt_ts")]
 		public enum afPt_TestState_t { afPt_tsIdle = 0, afPt_tsBusy = 1, [UnsupportedMember] afPt_tsLegacy = 2 }
 
+		[Flags, Prefix("afPt_to")]
+		public enum afPt_TraceOption_t { afPt_toNone = 0, afPt_toLive = 1, afPt_toMean = 2 }
+
 		public struct Pair : ICloneable
 		{
 			private double gain;
@@ -169,6 +172,8 @@ namespace Fenmenia.PXI.Tests
 			Assert.Equal(afPt_DevicePortType_t.afPt_dptTx, pair.Port);
 
 			Assert.Equal("Tx, Duplex", TypeConversion.ConvertTypeToDisplayString(new[] { afPt_DevicePortType_t.afPt_dptTx, afPt_DevicePortType_t.afPt_dptDuplex }));
+			Assert.Equal("Live, Mean", TypeConversion.ConvertTypeToDisplayString(afPt_TraceOption_t.afPt_toLive | afPt_TraceOption_t.afPt_toMean));
+			Assert.Equal(afPt_TraceOption_t.afPt_toLive | afPt_TraceOption_t.afPt_toMean, TypeConversion.ConvertDisplayStringToType("Live, Mean", typeof(afPt_TraceOption_t)));
 			Assert.Equal("1.23457E+06", TypeConversion.ConvertTypeToDisplayString(1234567.0));
 			Assert.Equal("Length 2: {0, 1.5}, {1, 2}", TypeConversion.ConvertTraceToDisplayString(new[] { 0.0, 1 }, new[] { 1.5, 2 }));
 			Assert.Equal("1d, 0h, 0m, 5.005s", TypeConversion.FormatTimeSpan(new TimeSpan(1, 0, 0, 5, 5)));

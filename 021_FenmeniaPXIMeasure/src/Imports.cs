@@ -806,7 +806,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_Acpr_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power, Int32 length);
 
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_Acpr_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_Acpr_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] power, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_SpectrumForMask_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -815,7 +815,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_SpectrumForMask_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power,  Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_SpectrumForMask_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_SpectrumForMask_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] power, Int32 length);
 
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_PowerVsFreq_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -824,7 +824,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_PowerVsFreq_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power,  Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_PowerVsFreq_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_PowerVsFreq_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] power, Int32 length);
 
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_RawSpectrum_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -833,7 +833,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_RawSpectrum_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power,  Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_RawSpectrum_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_RawSpectrum_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] freq, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] power, Int32 length);
 
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_CapturePowerVsTime_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -842,7 +842,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_CapturePowerVsTime_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] time, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power,  Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_CapturePowerVsTime_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] time, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] power, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_CapturePowerVsTime_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] time, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] power, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerI_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -851,7 +851,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerI_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] idata, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerI_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] idata, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerI_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] idata, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerQ_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -860,7 +860,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerQ_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] qdata, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerQ_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] qdata,  Int32 length);
+		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainPowerQ_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] qdata,  Int32 length);
 
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorI_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -869,7 +869,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorI_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] idata, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorI_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] idata, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorI_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] idata, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorQ_GetTraceLength		( IntPtr handle,out Int32 length);
@@ -878,7 +878,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorQ_GetTrace		( IntPtr handle, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] qdata, Int32 length);
 		
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
-		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorQ_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In(), Out]Double[] qdata, Int32 length);
+		public static extern int afMeasure1xEvdoRDll_ModAcc_CodeDomainErrorQ_GetTraceValue	( IntPtr handle, global::Fenmenia.PXI.Measure.Common.ResultType resultType,[MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] channel, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In(), Out]Double[] qdata, Int32 length);
 
 		[DllImport("afMeasure1xEvdoRDll.dll", CharSet=CharSet.Ansi)]
 		public static extern int afMeasure1xEvdoRDll_ModAcc_CompositeMeasuredIQ_GetTraceLength		( IntPtr handle, out Int32 length);

@@ -1364,7 +1364,7 @@ namespace Fenmenia.PXI.Measure
 #endregion
 #region BurstSpectrum_GetTraceValue
             [DllImport("afMeasureBluetoothDll.dll")]
-            public static extern int afMeasureBluetoothDll_BurstSpectrum_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] power, int length);
+            public static extern int afMeasureBluetoothDll_BurstSpectrum_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] power, int length);
 #endregion
 #region PowerVsTime_GetTraceLength
             /// <summary>
@@ -1398,7 +1398,7 @@ namespace Fenmenia.PXI.Measure
 #endregion
 #region CapturePowerVsTime_GetTraceValue
             [DllImport("afMeasureBluetoothDll.dll")]
-            public static extern int afMeasureBluetoothDll_CapturePowerVsTime_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] power, int points);
+            public static extern int afMeasureBluetoothDll_CapturePowerVsTime_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] power, int points);
 #endregion
 #region FreqVsTime_GetTraceLength         
             /// <summary>
@@ -1417,7 +1417,7 @@ namespace Fenmenia.PXI.Measure
 #endregion
 #region FreqVsTime_GetTraceValue
             [DllImport("afMeasureBluetoothDll.dll")]
-            public static extern int afMeasureBluetoothDll_FreqVsTime_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] time, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3), In() ,Out()]  double[] freq, int length);
+            public static extern int afMeasureBluetoothDll_FreqVsTime_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] time, [MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4), In() ,Out()]  double[] freq, int length);
 #endregion
 #region IdealPskConstellation_GetTraceLength
             /// <summary>
@@ -1463,7 +1463,7 @@ namespace Fenmenia.PXI.Measure
 #endregion
 #region PskDevmVsSymbol_GetTraceValue
             [DllImport("afMeasureBluetoothDll.dll")]
-            public static extern int afMeasureBluetoothDll_PskDevmVsSymbol_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()] double[] symbol, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] devm, int length);
+            public static extern int afMeasureBluetoothDll_PskDevmVsSymbol_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()] double[] symbol, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] devm, int length);
 #endregion
 #region AdjacentChannelPower_GetTraceLength
             /// <summary>
@@ -1482,7 +1482,7 @@ namespace Fenmenia.PXI.Measure
 #endregion
 #region AdjacentChannelPower_GetTraceValue
             [DllImport("afMeasureBluetoothDll.dll")]
-            public static extern int afMeasureBluetoothDll_AdjacentChannelPower_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()] double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] power, int length);
+            public static extern int afMeasureBluetoothDll_AdjacentChannelPower_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()] double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] power, int length);
 #endregion
 #region EdrSpuriousEmissions_GetTraceLength
             /// <summary>
@@ -1501,7 +1501,7 @@ namespace Fenmenia.PXI.Measure
 #endregion
 #region EdrSpuriousEmissions_GetTraceValue
             [DllImport("afMeasureBluetoothDll.dll")]
-            public static extern int afMeasureBluetoothDll_EdrSpuriousEmissions_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()] double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] power, int length);
+            public static extern int afMeasureBluetoothDll_EdrSpuriousEmissions_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()] double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] power, int length);
 #endregion
 #region LESpectralEmissions_GetTraceLength
             /// <summary>
@@ -1520,7 +1520,7 @@ namespace Fenmenia.PXI.Measure
 #endregion
 #region LESpectralEmissions_GetTraceValue
             [DllImport("afMeasureBluetoothDll.dll")]
-            public static extern int afMeasureBluetoothDll_LESpectralEmissions_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()] double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=3), In() ,Out()]  double[] power, int length);
+            public static extern int afMeasureBluetoothDll_LESpectralEmissions_GetTraceValue(IntPtr handle, ResultType resultType, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()] double[] freq, [MarshalAs(UnmanagedType.LPArray,SizeParamIndex=4), In() ,Out()]  double[] power, int length);
 #endregion
 #region CaptureData_IQData_Get
             /// <summary>

@@ -1371,11 +1371,11 @@ namespace Fenmenia.PXI.Measure {
                                    IntPtr      handle,
                                    [In, Out, 
                                     MarshalAs(UnmanagedType.LPArray, 
-                                              SizeParamIndex = 2)]
+                                              SizeParamIndex = 3)]
                                    float[]     IData, 
                                    [In, Out, 
                                     MarshalAs(UnmanagedType.LPArray, 
-                                              SizeParamIndex = 2)]
+                                              SizeParamIndex = 3)]
                                    float[]     QData, 
                                    int         lBufferLength
 								 );

@@ -806,7 +806,7 @@ namespace Fenmenia.PXI.Measure
             power = new float[GetACPLength()];
             Utility.CheckError(Imports.afMeasureGenericDll_ACP_Get(Handle, power, power.Length));
         }
-        [Generic.GenericResultAttribute("ACP", GenericMeasId.ACP, false)]
+        [Generic.GenericResultAttribute("ACP", GenericMeasId.ACP, true)]
         public void GetACPValues(Common.ResultType resultType, out float[] power)
         {
             // The statistical variant uses the same length as the plain ACP result, so every

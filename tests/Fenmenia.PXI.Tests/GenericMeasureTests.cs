@@ -33,7 +33,11 @@ namespace Fenmenia.PXI.Tests
 		[Fact]
 		public void LoadsTheDllOnceWithPathAndMinimumVersion()
 		{
-			Isolated.Run(() => Assert.Equal("Version 1.0.0.0 is less than required: 2.0", Assert.Throws<MeasurementException>(() => new Generic(new Version(2, 0))).Message));
+			Isolated.Run(() =>
+			{
+				Assert.Equal("Version 1.0.0.0 is less than required: 2.0", Assert.Throws<MeasurementException>(() => new Generic(new Version(2, 0))).Message);
+				Assert.Throws<MeasurementException>(() => new Generic(new Version(2, 0)));
+			});
 			Isolated.Run(() => Assert.Equal("Cannot load nowhere/afMeasureGenericDll.dll", Assert.Throws<MeasurementException>(() => new Generic("nowhere/afMeasureGenericDll.dll")).Message));
 			Isolated.Run(() =>
 			{

@@ -586,7 +586,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_PowerVsTime_GetTrace( IntPtr handle, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] power, Int32 points );
 
 		[DllImport( "afMeasureSpectrumDll.dll" )]
-		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_PowerVsTime_GetTraceValue( IntPtr handle, ResultType resultType, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] power, Int32 points );
+		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_PowerVsTime_GetTraceValue( IntPtr handle, ResultType resultType, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 4 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 4 )] Double[] power, Int32 points );
 
 		[DllImport( "afMeasureSpectrumDll.dll" )]
 		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_FreqVsTime_GetTraceLength( IntPtr handle, out Int32 length );
@@ -599,7 +599,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_FreqVsTime_GetTrace( IntPtr handle, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] freq, Int32 points );
 
 		[DllImport( "afMeasureSpectrumDll.dll" )]
-		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_FreqVsTime_GetTraceValue( IntPtr handle, ResultType resultType, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] freq, Int32 points );
+		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_FreqVsTime_GetTraceValue( IntPtr handle, ResultType resultType, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 4 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 4 )] Double[] freq, Int32 points );
 
 		[DllImport( "afMeasureSpectrumDll.dll" )]
 		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_PhaseVsTime_GetTraceLength( IntPtr handle, out Int32 length );
@@ -612,7 +612,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_PhaseVsTime_GetTrace( IntPtr handle, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] freq, Int32 points );
 
 		[DllImport( "afMeasureSpectrumDll.dll" )]
-		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_PhaseVsTime_GetTraceValue( IntPtr handle, ResultType resultType, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 3 )] Double[] freq, Int32 points );
+		public static extern Int32 afMeasureSpectrumDll_ZeroSpan_PhaseVsTime_GetTraceValue( IntPtr handle, ResultType resultType, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 4 )] Double[] time, [In][Out][MarshalAs( UnmanagedType.LPArray, SizeParamIndex = 4 )] Double[] freq, Int32 points );
 
 		[DllImport( "afMeasureSpectrumDll.dll" )]
 		public static extern Int32 afMeasureSpectrumDll_PowerAtFreq_Get( IntPtr handle, Double freqOffset, out Double power );

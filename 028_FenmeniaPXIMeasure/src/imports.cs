@@ -1124,8 +1124,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_CodeDomainPower_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] channels,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] channelPower, int points);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] channels,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] channelPower, int points);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_CodeDomainError_GetTraceLength (IntPtr handle, out  int length);
@@ -1141,8 +1141,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_CodeDomainError_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] codeDomainErrorI,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] codeDomainErrorQ, int points);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] codeDomainErrorI,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] codeDomainErrorQ, int points);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_RawSpectrum_GetTraceLength (IntPtr handle, out  int length);
@@ -1158,8 +1158,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_RawSpectrum_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freq,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int length);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freq,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int length);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_SpectrumForMask_GetTraceLength (IntPtr handle, out  int length);
@@ -1175,8 +1175,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_SpectrumForMask_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freq,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int length);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freq,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int length);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_SpectrumMaskVsFreq_GetTraceLength (IntPtr handle, out  int length);
@@ -1207,8 +1207,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_Aclr_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freq,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int points);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freq,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int points);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_Ccdf_GetTraceLength (IntPtr handle, out  int length);
@@ -1231,8 +1231,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_EvmVsChip_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] chipNumber,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] evm, int length);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] chipNumber,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] evm, int length);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_PowerForTransmitMask_GetTraceLength (IntPtr handle, out  int length);
@@ -1247,8 +1247,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_PowerForTransmitMask_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] time,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int length);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] time,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int length);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_TransmitMaskVsTime_GetTraceLength (IntPtr handle, out  int length);
@@ -1279,8 +1279,8 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_CapturePowerVsTime_GetTraceValue (IntPtr handle, ResultType resultType,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] time,
-            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int length);
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] time,
+            [In, Out, MarshalAs (UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int length);
 
         [DllImport("afMeasureTdscdmaDll.dll")]
         public static extern int afMeasureTdscdmaDll_ClpcAbsolutePowerVsSlot_GetTraceLength (IntPtr handle, out  int length);

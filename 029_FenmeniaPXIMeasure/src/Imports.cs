@@ -1158,7 +1158,7 @@ namespace Fenmenia.PXI.Measure
         public static extern int afMeasureWLanDll_MIMO_Digitizer_GetParamNumConflicts(IntPtr handle, WLanParamId paramId, Int32 digitizerIndex, Int32 port, out Int32 numConflicts);
 
         [DllImport("afMeasureWLanDll.dll")]
-        public static extern int afMeasureWLanDll_MIMO_Digitizer_GetParamConflicts(IntPtr handle, WLanParamId paramId, Int32 digitizerIndex, Int32 port, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Int32[] conflictIds, Int32 length, out Int32 numConflicts);
+        public static extern int afMeasureWLanDll_MIMO_Digitizer_GetParamConflicts(IntPtr handle, WLanParamId paramId, Int32 digitizerIndex, Int32 port, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=5)] Int32[] conflictIds, Int32 length, out Int32 numConflicts);
 
         [DllImport("afMeasureWLanDll.dll")]
         public static extern int afMeasureWLanDll_MIMO_Digitizer_GetMeasValidity(IntPtr handle, WLanMeasId measId, Int32 digitizerIndex, Int32 port, out Int32 valid);
@@ -1167,13 +1167,13 @@ namespace Fenmenia.PXI.Measure
         public static extern int afMeasureWLanDll_MIMO_Digitizer_GetMeasNumConflicts(IntPtr handle, WLanMeasId measId, Int32 digitizerIndex, Int32 port, out Int32 numConflicts);
 
         [DllImport("afMeasureWLanDll.dll")]
-        public static extern int afMeasureWLanDll_MIMO_Digitizer_GetMeasConflicts(IntPtr handle, WLanMeasId measId, Int32 digitizerIndex, Int32 port, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Int32[] conflictIds, Int32 length, out Int32 numConflicts);
+        public static extern int afMeasureWLanDll_MIMO_Digitizer_GetMeasConflicts(IntPtr handle, WLanMeasId measId, Int32 digitizerIndex, Int32 port, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=5)] Int32[] conflictIds, Int32 length, out Int32 numConflicts);
 
         [DllImport("afMeasureWLanDll.dll")]
         public static extern int afMeasureWLanDll_MIMO_Digitizer_GetNumParamsAssociatedWithConflict(IntPtr handle, Int32 conflictId, Int32 digitizerIndex, Int32 port, out Int32 numParams);
 
         [DllImport("afMeasureWLanDll.dll")]
-        public static extern int afMeasureWLanDll_MIMO_Digitizer_GetParamsAssociatedWithConflict(IntPtr handle, Int32 conflictId, Int32 digitizerIndex, Int32 port, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] WLanParamId[] paramIds, Int32 length, out Int32 numParams);
+        public static extern int afMeasureWLanDll_MIMO_Digitizer_GetParamsAssociatedWithConflict(IntPtr handle, Int32 conflictId, Int32 digitizerIndex, Int32 port, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex=5)] WLanParamId[] paramIds, Int32 length, out Int32 numParams);
 
         [DllImport("afMeasureWLanDll.dll")]
         public static extern int afMeasureWLanDll_MIMO_Digitizer_InstallParamConflictCallback(IntPtr handle, WLanParamId paramId, Int32 digitizerIndex, Int32 port, afMeasure_Conflict_Handler_t handler, IntPtr userData);
@@ -1577,8 +1577,8 @@ namespace Fenmenia.PXI.Measure
 		[DllImport("afMeasureWLanDll.dll")]
 		public static extern int afMeasureWLanDll_PowerVsFreq_GetTraceValue(IntPtr handle, 
 			Common.ResultType resultType,
-																		[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] double[] freq, 
-																		[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] double[] power, 
+																		[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] freq, 
+																		[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] power, 
 																		Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
@@ -1623,8 +1623,8 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasureWLanDll_CapturePowerVsTime_GetTraceValue(
 																					IntPtr handle,
 																					Common.ResultType resultType,
-																					[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] time,
-																					[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power,
+																					[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] time,
+																					[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power,
 																					Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
@@ -1643,8 +1643,8 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasureWLanDll_PreambleFrequencyError_GetTraceValue(
 																						IntPtr handle,
 																						Common.ResultType resultType,
-																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] time,
-																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freqError,
+																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] time,
+																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freqError,
 																						Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
@@ -1690,8 +1690,8 @@ namespace Fenmenia.PXI.Measure
 		[DllImport("afMeasureWLanDll.dll")]
 		public static extern int afMeasureWLanDll_ModAcc_EvmVsSymbol_GetTraceValue(IntPtr handle, 
 			Common.ResultType resultType,
-																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] double[] symbol, 
-																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] double[] evm, 
+																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] symbol, 
+																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] evm, 
 																			Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
@@ -1717,8 +1717,8 @@ namespace Fenmenia.PXI.Measure
 		[DllImport("afMeasureWLanDll.dll")]
 		public static extern int afMeasureWLanDll_ModAcc_SpectralFlatness_GetTraceValue(IntPtr handle, 
 			Common.ResultType resultType,
-																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] double[] carrier, 
-																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] double[] power, 
+																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] carrier, 
+																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] power, 
 																			Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
@@ -1754,8 +1754,8 @@ namespace Fenmenia.PXI.Measure
 		[DllImport("afMeasureWLanDll.dll")]
 		public static extern int afMeasureWLanDll_ModAcc_ClockErrorVsTime_GetTraceValue(IntPtr handle,
 																						Common.ResultType resultType, 
-																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] index,
-																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] error,
+																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] index,
+																						[In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] error,
 																						Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
@@ -1796,8 +1796,8 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasureWLanDll_ChannelFrequencyResponse_GetTraceValue(IntPtr handle, 
 																						 Common.ResultType resultType,
 	Int32 stream,
-																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] carrier, 
-																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] double[] power, 
+																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=5)] double[] carrier, 
+																			[In,Out,MarshalAs(UnmanagedType.LPArray, SizeParamIndex=5)] double[] power, 
 																			Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
@@ -1954,7 +1954,7 @@ namespace Fenmenia.PXI.Measure
 		public static extern int afMeasureWLanDll_Stream_EvmRmsVsCarrier_GetTrace(IntPtr handle, Int32 stream, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] carrier, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] evm, Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
-		public static extern int afMeasureWLanDll_Stream_EvmRmsVsCarrier_GetTraceValue(IntPtr handle, Common.ResultType resultType, Int32 stream, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] carrier, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] evm, Int32 points);
+		public static extern int afMeasureWLanDll_Stream_EvmRmsVsCarrier_GetTraceValue(IntPtr handle, Common.ResultType resultType, Int32 stream, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 5)] double[] carrier, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 5)] double[] evm, Int32 points);
 
 		[DllImport("afMeasureWLanDll.dll")]
 		public static extern int afMeasureWLanDll_Stream_EvmVsSymbol_GetTraceLength(IntPtr handle, Int32 stream, out Int32 length);

@@ -1114,12 +1114,12 @@ namespace Fenmenia.PXI.Measure
         /// <param name="numPoints">Number of points in the Spectral Flatness Upper User Limit</param>
         public void GetSpectralFlatnessUpperUserLimits(out int[] carriers, out float[] limits, int numPoints)
         {
-            // The arrays are sized from the stored point count, but the caller's numPoints is what
-            // goes to native code. Pass numPoints equal to GetSpectralFlatnessUpperNumUserPoints()
+            // The arrays are sized from the stored point count, and the caller's numPoints is
+            // capped at the array lengths before it goes to native code. Pass numPoints equal to GetSpectralFlatnessUpperNumUserPoints()
             // so the native side is not told the buffers are larger than they are.
             carriers = new int[GetSpectralFlatnessUpperNumUserPoints()];
             limits = new float[GetSpectralFlatnessUpperNumUserPoints()];
-            Utility.CheckError(Imports.afMeasureWManOfdmaDll_SpectralFlatness_Upper_GetUserLimits(Handle, carriers, limits, numPoints));
+            Utility.CheckError(Imports.afMeasureWManOfdmaDll_SpectralFlatness_Upper_GetUserLimits(Handle, carriers, limits, Math.Min(numPoints, Math.Min(carriers.Length, limits.Length))));
         }
 
         /// <summary>
@@ -1161,7 +1161,7 @@ namespace Fenmenia.PXI.Measure
             // and not from numPoints.
             carriers = new int[GetSpectralFlatnessLowerNumUserPoints()];
             limits = new float[GetSpectralFlatnessLowerNumUserPoints()];
-            Utility.CheckError(Imports.afMeasureWManOfdmaDll_SpectralFlatness_Lower_GetUserLimits(Handle, carriers, limits, numPoints));
+            Utility.CheckError(Imports.afMeasureWManOfdmaDll_SpectralFlatness_Lower_GetUserLimits(Handle, carriers, limits, Math.Min(numPoints, Math.Min(carriers.Length, limits.Length))));
         }
 
         /// <summary>

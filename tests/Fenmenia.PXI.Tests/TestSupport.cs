@@ -37,12 +37,18 @@ namespace Fenmenia.PXI.Tests
 			}
 		}
 
+		// Mono creates and unloads application domains safely only one at a time.
+		static readonly object oneAtATime = new object();
+
 		public static void Run(CrossAppDomainDelegate action)
 		{
-			var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ShadowCopyFiles = "false" };
-			AppDomain domain = AppDomain.CreateDomain("isolated", null, setup);
-			try { domain.DoCallBack(new Runner { Action = action }.Run); }
-			finally { AppDomain.Unload(domain); }
+			lock (oneAtATime)
+			{
+				var setup = new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ShadowCopyFiles = "false" };
+				AppDomain domain = AppDomain.CreateDomain("isolated", null, setup);
+				try { domain.DoCallBack(new Runner { Action = action }.Run); }
+				finally { AppDomain.Unload(domain); }
+			}
 		}
 	}
 }

@@ -29,6 +29,7 @@ namespace Fenmenia.PXI.Analysis
             this.handle = handle;
 
             // A zero handle is never registered.
+            lock (handleTable)
             if (handle != IntPtr.Zero)
             {
                 System.Collections.ArrayList handleList = (System.Collections.ArrayList)handleTable[handle];
@@ -37,7 +38,7 @@ namespace Fenmenia.PXI.Analysis
                     handleList = new System.Collections.ArrayList();
                     handleTable[handle] = handleList;
                 }
-                handleList.Add(this);
+                handleList.Add(new WeakReference(this, true));
             }
         }
 
@@ -69,6 +70,7 @@ namespace Fenmenia.PXI.Analysis
 
         private void Dispose(bool force)
         {
+            lock (handleTable)
             if (!disposed)
             {
                 bool destroy = force;
@@ -78,9 +80,10 @@ namespace Fenmenia.PXI.Analysis
                     System.Collections.ArrayList handleList = (System.Collections.ArrayList)handleTable[handle];
 
                     // Only the last of the wrappers sharing the handle frees the native object.
-                    if (handleList != null && handleList.Contains(this))
+                    int index = (handleList == null) ? -1 : IndexOfReference(handleList, this);
+                    if (index >= 0)
                     {
-                        handleList.Remove(this);
+                        handleList.RemoveAt(index);
                         if (handleList.Count == 0)
                         {
                             destroy = true;
@@ -96,6 +99,17 @@ namespace Fenmenia.PXI.Analysis
 
                 disposed = true;
             }
+        }
+
+        // finds the entry in a reference list that refers to the given object
+        private static int IndexOfReference(System.Collections.ArrayList list, _1xEvdoRBase target)
+        {
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (((WeakReference)list[i]).Target == target)
+                    return i;
+            }
+            return -1;
         }
 
         /// <summary>

@@ -44,7 +44,7 @@ namespace Fenmenia.PXI.Analysis
 					handleList = new System.Collections.ArrayList();
 					handleTable[handle] = handleList;
 				}
-				handleList.Add(this);
+				handleList.Add(new WeakReference(this, true));
 			}
 		}
 
@@ -95,12 +95,13 @@ namespace Fenmenia.PXI.Analysis
 				{
 					System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
 
-					// The Contains check means a wrapper counts only once. After a forced release
+					// The reference lookup means a wrapper counts only once. After a forced release
 					// has cleared the entry, the remaining wrappers find no list, so they never
 					// free the native object a second time.
-					if (handleList != null && handleList.Contains(this))
+					int index = (handleList == null) ? -1 : IndexOfReference(handleList, this);
+					if (index >= 0)
 					{
-						handleList.Remove(this);
+						handleList.RemoveAt(index);
 
 						// For example, if three wrappers share one handle, the counts go 2, 1, 0
 						// as they release, and only the third release frees the native object.
@@ -122,6 +123,17 @@ namespace Fenmenia.PXI.Analysis
 				// Set even when nothing was freed, so repeated calls do nothing.
 				disposed = true;
 			}
+		}
+
+		// finds the entry in a reference list that refers to the given object
+		private static int IndexOfReference(System.Collections.ArrayList list, BluetoothBase target)
+		{
+			for (int i = 0; i < list.Count; i++)
+			{
+				if (((WeakReference)list[i]).Target == target)
+					return i;
+			}
+			return -1;
 		}        
         
 		/// <summary>

@@ -27,6 +27,7 @@ namespace Fenmenia.PXI.Analysis
             this.handle = handle;
             
             // A zero handle is never registered, so an unforced release of it destroys nothing.
+            lock (handleTable)
             if (handle != IntPtr.Zero)
             {
                 // IntPtr keys compare by pointer value, so every wrapper built from the same
@@ -69,6 +70,7 @@ namespace Fenmenia.PXI.Analysis
         private void Dispose(bool force)
         {
             // Repeated destroy calls and a later finalizer run do nothing once this flag is set.
+            lock (handleTable)
             if (!disposed)	// don't do anything if it's already been disposed
             {
                 // A forced call skips the reference list and destroys even while other wrappers

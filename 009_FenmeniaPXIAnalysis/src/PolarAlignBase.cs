@@ -35,6 +35,7 @@ namespace Fenmenia.PXI.Analysis
 
             // A zero handle is never registered, so a non-forced release of such a wrapper frees
             // nothing.
+            lock (handleTable)
             if (handle != System.IntPtr.Zero) 
             {
                 System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
@@ -43,7 +44,7 @@ namespace Fenmenia.PXI.Analysis
                     handleList = new System.Collections.ArrayList();
                     handleTable[handle] = handleList;
                 }
-                handleList.Add(this);
+                handleList.Add(new WeakReference(this, true));
             }
         }
 
@@ -85,6 +86,7 @@ namespace Fenmenia.PXI.Analysis
 
         private void Dispose(bool force)
         {
+            lock (handleTable)
             if (!disposed)
             {
                 bool destroy = force;
@@ -93,12 +95,13 @@ namespace Fenmenia.PXI.Analysis
                 {
                     System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
 
-                    // The Contains check means a wrapper counts only once. After a forced release
+                    // The reference lookup means a wrapper counts only once. After a forced release
                     // has cleared the entry, the remaining wrappers find no list, so they never
                     // free the native object a second time.
-                    if (handleList != null && handleList.Contains(this))
+                    int index = (handleList == null) ? -1 : IndexOfReference(handleList, this);
+                    if (index >= 0)
                     {
-                        handleList.Remove(this);
+                        handleList.RemoveAt(index);
 
                         // For example, if three wrappers share one handle, the counts go 2, 1, 0
                         // as they release, and only the third release frees the native object.
@@ -120,6 +123,17 @@ namespace Fenmenia.PXI.Analysis
                 // Set even when nothing was freed, so repeated calls do nothing.
                 disposed = true;
             }
+        }
+
+        // finds the entry in a reference list that refers to the given object
+        private static int IndexOfReference(System.Collections.ArrayList list, PolarAlignBase target)
+        {
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (((WeakReference)list[i]).Target == target)
+                    return i;
+            }
+            return -1;
         }        
         
         /// <summary>

@@ -33,6 +33,7 @@ namespace Fenmenia.PXI.Analysis
 
 			// A zero handle is never registered, so a non-forced release of such a wrapper frees
 			// nothing.
+			lock (handleTable)
 			if (handle != System.IntPtr.Zero)
 			{
 				System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
@@ -41,7 +42,7 @@ namespace Fenmenia.PXI.Analysis
 					handleList = new System.Collections.ArrayList();
 					handleTable[handle] = handleList;
 				}
-				handleList.Add(this);
+				handleList.Add(new WeakReference(this, true));
 			}
 		}
 
@@ -74,6 +75,7 @@ namespace Fenmenia.PXI.Analysis
 
 		private void Dispose(bool force)
 		{
+			lock (handleTable)
 			if (!disposed)
 			{
 				bool destroy = force;
@@ -82,9 +84,10 @@ namespace Fenmenia.PXI.Analysis
 				{
 					System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
 
-					if (handleList != null && handleList.Contains(this))
+					int index = (handleList == null) ? -1 : IndexOfReference(handleList, this);
+					if (index >= 0)
 					{
-						handleList.Remove(this);
+						handleList.RemoveAt(index);
 
 						if (handleList.Count == 0)
 						{
@@ -102,6 +105,17 @@ namespace Fenmenia.PXI.Analysis
 				// Set even when nothing was freed, so repeated calls do nothing.
 				disposed = true;
 			}
+		}
+
+		// finds the entry in a reference list that refers to the given object
+		private static int IndexOfReference(System.Collections.ArrayList list, SpectrumBase target)
+		{
+			for (int i = 0; i < list.Count; i++)
+			{
+				if (((WeakReference)list[i]).Target == target)
+					return i;
+			}
+			return -1;
 		}
 
 		/// <summary>

@@ -30,6 +30,7 @@ namespace Fenmenia.PXI.Analysis
             this.handle = handle;
 
             // A zero handle is never registered.
+            lock (handleTable)
             if (handle != System.IntPtr.Zero)
             {
                 System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
@@ -38,7 +39,7 @@ namespace Fenmenia.PXI.Analysis
                     handleList = new System.Collections.ArrayList();
                     handleTable[handle] = handleList;
                 }
-                handleList.Add(this);
+                handleList.Add(new System.WeakReference(this, true));
             }
         }
 
@@ -72,6 +73,7 @@ namespace Fenmenia.PXI.Analysis
 
         private void Dispose(bool force)
         {
+            lock (handleTable)
             if (!disposed)
             {
                 bool destroy = force;
@@ -81,9 +83,10 @@ namespace Fenmenia.PXI.Analysis
                     System.Collections.ArrayList handleList = (System.Collections.ArrayList) handleTable[handle];
 
                     // A wrapper counts once; after a forced release the others find no list.
-                    if (handleList != null && handleList.Contains(this))
+                    int index = (handleList == null) ? -1 : IndexOfReference(handleList, this);
+                    if (index >= 0)
                     {
-                        handleList.Remove(this);
+                        handleList.RemoveAt(index);
 
                         if (handleList.Count == 0)
                         {
@@ -101,6 +104,17 @@ namespace Fenmenia.PXI.Analysis
                 // Set even when nothing was freed, so repeated calls do nothing.
                 disposed = true;
             }
+        }
+
+        // finds the entry in a reference list that refers to the given object
+        private static int IndexOfReference(System.Collections.ArrayList list, WManOfdmaBase target)
+        {
+            for (int i = 0; i < list.Count; i++)
+            {
+                if (((System.WeakReference)list[i]).Target == target)
+                    return i;
+            }
+            return -1;
         }
 
         /// <summary>

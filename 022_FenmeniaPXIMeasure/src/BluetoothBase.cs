@@ -42,13 +42,15 @@ namespace Fenmenia.PXI.Measure
         /// </summary>
         private void Dispose(bool force)
         {
+            lock (handleTable)
             if (!disposed) {
                 bool destroyIt = force;
                 ArrayList list;
                 if (!force) {
                     list = (ArrayList)handleTable[handle];
-                    if (list != null && list.Contains(this)) {
-                        list.Remove(this);
+                    int index = (list == null) ? -1 : IndexOfReference(list, this);
+                    if (index >= 0) {
+                        list.RemoveAt(index);
                         if (list.Count == 0)
                             destroyIt = true;
                     }
@@ -60,6 +62,16 @@ namespace Fenmenia.PXI.Measure
                 // This is set even when nothing was destroyed, so any later call does nothing.
                 disposed = true;
             }
+        }
+
+        // finds the entry in a reference list that refers to the given object
+        private static int IndexOfReference(ArrayList list, BluetoothBase target)
+        {
+            for (int i = 0; i < list.Count; i++) {
+                if (((WeakReference)list[i]).Target == target)
+                    return i;
+            }
+            return -1;
         }
 
         #endregion
@@ -82,13 +94,14 @@ namespace Fenmenia.PXI.Measure
         {
             this.handle = handle;
             // A zero handle is never tracked, so disposing such a wrapper never destroys anything.
+            lock (handleTable)
             if (handle != IntPtr.Zero) {
                 ArrayList list = (ArrayList)handleTable[handle];
                 if (list == null) {
                     list = new ArrayList();
                     handleTable[handle] = list;
                 }
-                list.Add(this);
+                list.Add(new WeakReference(this, true));
             }
         }
 

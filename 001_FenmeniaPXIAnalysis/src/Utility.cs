@@ -41,6 +41,7 @@ namespace Fenmenia.PXI.Analysis
             {
                 int[] ver = new int[4];
                 int ret = Imports.af1xEvdoRDll_GetVersion(ver);
+                if (ret < 0) dllHandle = IntPtr.Zero;
                 Utility.CheckError(ret);
 
                 bool b = true;
@@ -63,7 +64,10 @@ namespace Fenmenia.PXI.Analysis
                 }
 
                 if (!b)
+                {
+                    dllHandle = IntPtr.Zero;
                     throw new Fenmenia.PXI.Analysis.Common.AnalysisException(string.Format("Version {0} is less than required: {1}", string.Join(".", ver), version));
+                }
             }
         }
 

@@ -57,6 +57,7 @@ namespace Fenmenia.PXI.Analysis
                 // The library fills four ints in the order major, minor, build, revision. A
                 // negative return is turned into an exception by CheckError.
                 err = Imports.afBluetoothBerDll_GetVersion(analysisVersion);
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
                 bool ver_ok = true;
                 if (version.Major > analysisVersion[0])
@@ -80,6 +81,7 @@ namespace Fenmenia.PXI.Analysis
                 }
                 if (!ver_ok)
                 {
+                    dllHandle = IntPtr.Zero;
                     String msg = String.Format("Version {0} is less than required: {1}",
                         String.Join(".", analysisVersion), version);
                     throw new AnalysisException(msg);

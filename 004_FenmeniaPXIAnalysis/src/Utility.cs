@@ -23,8 +23,8 @@ namespace Fenmenia.PXI.Analysis
 
         public static void LoadDLL(string path, Version version)
         {
-            // A second call does nothing, even with a different path or version, so only the first
-            // caller's version check ever runs.
+            // A second call after a successful load does nothing, even with a different path or
+            // version.
             if (dllHandle != IntPtr.Zero) return;
 
             if (path == null)
@@ -45,6 +45,7 @@ namespace Fenmenia.PXI.Analysis
                 // This call binds through the DllImport name, so the module loaded above must
                 // carry that file name for the check to see the same library.
                 int ret = Imports.afCdma2000RDll_GetVersion(ver);
+                if (ret < 0) dllHandle = IntPtr.Zero;
                 Utility.CheckError(ret);
 
                 bool b = true;
@@ -67,7 +68,10 @@ namespace Fenmenia.PXI.Analysis
                 }
 
                 if (!b)
+                {
+                    dllHandle = IntPtr.Zero;
                     throw new Fenmenia.PXI.Analysis.Common.AnalysisException(string.Format("Version {0} is less than required: {1}", string.Join(".", ver), version));
+                }
             }
         }
 

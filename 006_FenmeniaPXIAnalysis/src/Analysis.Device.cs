@@ -56,6 +56,7 @@ namespace Fenmenia.PXI.Analysis
            int ret = Imports.afFilterDll_GetVersion(verComponents);
            
            
+           if (ret < 0) dllHandle = IntPtr.Zero;
            CheckError(ret);
 
            // compare specified with actual, and throw an error if the specified
@@ -82,6 +83,7 @@ namespace Fenmenia.PXI.Analysis
            }
            if(!match)
            {
+             dllHandle = IntPtr.Zero;
              // the actual version was less than specified
              string errorMsg = 
              string. Format("Version {0} is less than required: " 

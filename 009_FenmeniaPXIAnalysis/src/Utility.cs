@@ -58,6 +58,7 @@ namespace Fenmenia.PXI.Analysis
                 // This import names the same file, so it binds to the module just loaded rather
                 // than loading another copy.
                 err = Imports.afPolarAlignDll_GetVersion(v);
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
 
                 // Check required version
@@ -91,8 +92,7 @@ namespace Fenmenia.PXI.Analysis
                 // Check version
                 if (ok == false)
                 {
-                    // The library stays loaded after this throw, so a later call returns at the
-                    // early check and does not check the version again.
+                    dllHandle = IntPtr.Zero;
                     throw new Common.AnalysisException(String.Format("Version {0} is less than required: {1}", new System.Version(v[0], v[1], v[2], v[3]), version));
                 }
             }

@@ -51,6 +51,7 @@ namespace Fenmenia.PXI.Analysis
 			{
 				int[] val = new int[4];
 				int err = Imports.afSpectrumDll_GetVersion(val);
+				if (err < 0) dllHandle = IntPtr.Zero;
 				CheckError(err);
 
 				bool pass = true;
@@ -70,7 +71,11 @@ namespace Fenmenia.PXI.Analysis
 				}
 
 				// version number is not high enough
-				if (!pass) throw new AnalysisException(String.Format("Version {0} is less than required: {1}", String.Join(".", val), version));
+				if (!pass)
+				{
+					dllHandle = IntPtr.Zero;
+					throw new AnalysisException(String.Format("Version {0} is less than required: {1}", String.Join(".", val), version));
+				}
 			}
 		}
 

@@ -55,6 +55,7 @@ namespace Fenmenia.PXI.Analysis
                 int[] dllVersion = new int[4];
                 // GetVersion writes four ints in the order major, minor, build, revision.
                 int err = Imports.afTdscdmaBerDll_GetVersion(dllVersion);
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
 
                 bool ok = true;
@@ -86,6 +87,7 @@ namespace Fenmenia.PXI.Analysis
                 // file was actually found.
                 if (!ok)
                 {
+                    dllHandle = IntPtr.Zero;
                     Version actualVersion = new Version(dllVersion[0], dllVersion[1], dllVersion[2], dllVersion[3]);
                     throw new AnalysisException(string.Format("Version {0} is less than required: {1}", actualVersion, version));
                 }

@@ -46,6 +46,7 @@ namespace Fenmenia.PXI.Analysis
                 // Holds the native version as major, minor, build, revision.
                 int[] ver = new int[4];
                 int err = Imports.afUmtsDownlinkDll_GetVersion(ver);
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
 
                 bool verOk = true;
@@ -77,6 +78,7 @@ namespace Fenmenia.PXI.Analysis
 
                 if (!verOk)
                 {
+                    dllHandle = IntPtr.Zero;
                     throw new AnalysisException(string.Format("Version {0} is less than required: {1}", string.Join(".", Array.ConvertAll(ver, v => v.ToString())), version));
                 }
             }

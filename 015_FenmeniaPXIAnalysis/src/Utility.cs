@@ -37,6 +37,7 @@ namespace Fenmenia.PXI.Analysis
                 // The native call fills four fields in major, minor, build, revision order.
                 int[] DLLVersion = new int[4];
                 int error = Imports.afWManOfdmaDll_GetVersion(DLLVersion);
+                if (error < 0) dllHandle = IntPtr.Zero;
                 CheckError(error);
 
                 bool ok = true;
@@ -59,7 +60,10 @@ namespace Fenmenia.PXI.Analysis
                 }
 
                 if (!ok)
+                {
+                    dllHandle = IntPtr.Zero;
                     throw new AnalysisException(string.Format("Version {0} is less than required: {1}", string.Join(".", DLLVersion), version));
+                }
             }
         }
 

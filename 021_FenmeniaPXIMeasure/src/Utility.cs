@@ -38,6 +38,7 @@ namespace Fenmenia.PXI.Measure
                 int[] ver = new int[4];
                 // This fills the array with major, minor, build and revision.
                 int err = Imports.afMeasure1xEvdoRDll_GetVersion(ver);
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
                 bool v = true;
 
@@ -72,6 +73,7 @@ namespace Fenmenia.PXI.Measure
                 }
                 if (!v)
                 {
+                    dllHandle = IntPtr.Zero;
                     throw new MeasurementException(String.Format("Version {0} is less than required: {1}", String.Join(".", ver), version));
                 }
             }

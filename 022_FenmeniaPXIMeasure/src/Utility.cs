@@ -30,6 +30,7 @@ namespace Fenmenia.PXI.Measure
             {
                 int[] a = new int[4];
                 int ret = Imports.afMeasureBluetoothDll_GetVersion(a);
+                if (ret < 0) dllHandle = IntPtr.Zero;
                 CheckError(ret);
                 bool b = true;
                 if (a[0] < version.Major)
@@ -52,7 +53,10 @@ namespace Fenmenia.PXI.Measure
                     }
                 }
                 if (b == false)
+                {
+                    dllHandle = IntPtr.Zero;
                     throw new Common.MeasurementException(String.Format("Version {0} is less than required: {1}", String.Join(".", a), version));
+                }
             }
         }
 

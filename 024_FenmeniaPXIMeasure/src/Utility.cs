@@ -47,6 +47,7 @@ namespace Fenmenia.PXI.Measure
 				// The version fills four fields in order: major, minor, build, revision.
 				int[] curVer = new int[] {0, 0, 0, 0};
 				int err = Imports.afMeasureFSTDll_GetVersion(curVer);
+				if (err < 0) dllHandle = IntPtr.Zero;
 				CheckError(err);
 
 				bool fSuccess = true;
@@ -69,6 +70,7 @@ namespace Fenmenia.PXI.Measure
 				}
 				if (!fSuccess)
 				{
+					dllHandle = IntPtr.Zero;
 					string msg = string.Format("Version {0} is less than required: {1}", string.Join(".", curVer), version);
 					throw new MeasurementException(msg);
 				}

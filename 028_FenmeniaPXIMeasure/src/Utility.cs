@@ -42,6 +42,7 @@ namespace Fenmenia.PXI.Measure
                 int err;
                 err = Imports.afMeasureTdscdmaDll_GetVersion(dllVersion);
                 // A failing version read throws here, before any comparison.
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
 
                 bool less = true;
@@ -61,6 +62,7 @@ namespace Fenmenia.PXI.Measure
                 }
                 if (less)
                 {
+                    dllHandle = IntPtr.Zero;
                     throw new Common.MeasurementException(string.Format("Version {0} is less than required: {1}", string.Join(".", dllVersion), version));
                 }
             }

@@ -70,6 +70,7 @@ internal class Utility
                 // Filled by the native call as major, minor, build, revision, in that order.
                 int[] v = new int[4];
                 int err = Imports.afMeasureWLanDll_GetVersion(v);
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
                 bool ok = true;
                 if (v[0] < version.Major)
@@ -86,6 +87,7 @@ internal class Utility
 
                         if (!ok)
                         {
+                            dllHandle = IntPtr.Zero;
                             throw new MeasurementException("Version " + string.Join(".", v) + " is less than required: " + version);
                         }
             }

@@ -36,6 +36,7 @@ namespace Fenmenia.PXI.Measure
 				// The library fills four fields: major, minor, build and revision.
 				int[] ver = new int[4];
 				int err = Imports.afMeasureCdma2000RDll_GetVersion(ver);
+                if (err < 0) dllHandle = IntPtr.Zero;
                 CheckError(err);
 
 				// The loaded version passes when it is at least the required one, compared field
@@ -66,7 +67,10 @@ namespace Fenmenia.PXI.Measure
 				}
 
 				if (mismatch == true)
+				{
+					dllHandle = IntPtr.Zero;
 					throw new Common.MeasurementException(String.Format("Version {0} is less than required: {1}", String.Join(".", ver), version));
+				}
 			}
 		}
 		

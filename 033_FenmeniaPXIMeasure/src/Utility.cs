@@ -53,6 +53,7 @@ namespace Fenmenia.PXI.Measure
 					// Query the version of the DLL - throws exception if not OK
 					int[] ver = new int[4];
 					int err = Imports.afMeasureLteTddDll_GetVersion(ver);
+					if (err < 0) dllHandle = IntPtr.Zero;
 					CheckError(err);
 					// Compare the version of the DLL with requirements
 					// OK if the DLL version is the same as or greater than the required version
@@ -72,6 +73,7 @@ namespace Fenmenia.PXI.Measure
 					}
 					if (!ok)
 					{
+						dllHandle = IntPtr.Zero;
 						// Throw exception
 						throw new MeasurementException(string.Format("Version {0} is less than required: {1}", string.Join(".", ver), version));                
 					}

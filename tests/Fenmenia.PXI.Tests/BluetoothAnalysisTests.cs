@@ -23,13 +23,13 @@ namespace Fenmenia.PXI.Tests
 		}
 
 		[Fact]
-		public void RefusesAVersionAboveTheDllsOnFirstLoadOnly()
+		public void RefusesAVersionAboveTheDllsOnEveryLoad()
 		{
 			Isolated.Run(() =>
 			{
 				var e = Assert.Throws<AnalysisException>(() => new Bluetooth(new Version(1, 0, 0, 1)));
 				Assert.Equal("Version 1.0.0.0 is less than required: 1.0.0.1", e.Message);
-				new Bluetooth(new Version(9, 0));
+				Assert.Throws<AnalysisException>(() => new Bluetooth(new Version(9, 0)));
 			});
 			Isolated.Run(() => Assert.Equal(new Version(1, 0, 0, 0), new Bluetooth(new Version(1, 0)).GetVersion()));
 		}

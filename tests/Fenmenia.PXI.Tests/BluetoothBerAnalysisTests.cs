@@ -14,13 +14,13 @@ namespace Fenmenia.PXI.Tests
 		const BluetoothBerMeasurement Ber = BluetoothBerMeasurement.BitErrorRate;
 
 		[Fact]
-		public void RefusesAVersionAboveTheDllsOnFirstLoadOnly()
+		public void RefusesAVersionAboveTheDllsOnEveryLoad()
 		{
 			Isolated.Run(() =>
 			{
 				var e = Assert.Throws<AnalysisException>(() => new BluetoothBer(new Version(1, 1)));
 				Assert.Equal("Version 1.0.0.0 is less than required: 1.1", e.Message);
-				new BluetoothBer(new Version(9, 0));
+				Assert.Throws<AnalysisException>(() => new BluetoothBer(new Version(9, 0)));
 			});
 			Isolated.Run(() => Assert.Equal(new Version(1, 0, 0, 0), new BluetoothBer(new Version(1, 0, 0, 0)).GetVersion()));
 		}

@@ -21,7 +21,7 @@ namespace Fenmenia.PXI.Tests
 		}
 
 		[Fact]
-		public void FirstLoadRefusesAMissingPathAndAHigherVersion()
+		public void RefusesAMissingPathAndAHigherVersion()
 		{
 			Isolated.Run(() =>
 			{
@@ -29,8 +29,7 @@ namespace Fenmenia.PXI.Tests
 				Assert.Equal("Cannot load /no/such/dir/afFilterDll.dll", missing.Message);
 				var version = Assert.Throws<AnalysisException>(() => new Filter(new Version(1, 0, 0, 1)));
 				Assert.Equal("Version 1.0.0.0 is less than required: 1.0.0.1", version.Message);
-				// the library is loaded now: later version checks do not run
-				new Filter(new Version(2, 0)).DestroyObject();
+				Assert.Throws<AnalysisException>(() => new Filter(new Version(2, 0)));
 			});
 		}
 

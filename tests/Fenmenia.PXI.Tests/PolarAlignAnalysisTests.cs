@@ -45,7 +45,7 @@ namespace Fenmenia.PXI.Tests
 		}
 
 		[Fact]
-		public void FirstLoadRefusesAMissingPathAndAHigherVersion()
+		public void RefusesAMissingPathAndAHigherVersion()
 		{
 			Isolated.Run(() =>
 			{
@@ -53,8 +53,7 @@ namespace Fenmenia.PXI.Tests
 				Assert.Equal("Cannot load /no/such/dir/afPolarAlignDll.dll", missing.Message);
 				var version = Assert.Throws<AnalysisException>(() => new PolarAlign(new Version(1, 1)));
 				Assert.Equal("Version 1.0.0.0 is less than required: 1.1", version.Message);
-				// the library is loaded now: later version checks do not run
-				new PolarAlign(new Version(2, 0)).DestroyObject();
+				Assert.Throws<AnalysisException>(() => new PolarAlign(new Version(2, 0)));
 			});
 		}
 

@@ -44,7 +44,7 @@ namespace Fenmenia.PXI.Tests
 			{
 				var e = Assert.Throws<MeasurementException>(() => new WLan(new Version(1, 0, 0, 1)));
 				Assert.Equal("Version 1.0.0.0 is less than required: 1.0.0.1", e.Message);
-				new WLan(new Version(9, 0));
+				Assert.Throws<MeasurementException>(() => new WLan(new Version(9, 0)));
 			});
 			Isolated.Run(() => Assert.Equal(new Version(1, 0, 0, 0), new WLan(new Version(1, 0)).GetVersion()));
 			Isolated.Run(() =>

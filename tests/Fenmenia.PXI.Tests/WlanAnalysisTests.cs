@@ -40,7 +40,7 @@ namespace Fenmenia.PXI.Tests
 		}
 
 		[Fact]
-		public void FirstLoadRefusesAMissingPathAndAHigherVersion()
+		public void RefusesAMissingPathAndAHigherVersion()
 		{
 			Isolated.Run(() =>
 			{
@@ -48,7 +48,7 @@ namespace Fenmenia.PXI.Tests
 				Assert.Equal("Cannot load /no/such/dir/afWlanDll.dll", missing.Message);
 				var version = Assert.Throws<AnalysisException>(() => new Wlan(new Version(1, 1)));
 				Assert.Equal("Version 1.0.0.0 is less than required: 1.1", version.Message);
-				new Wlan(new Version(2, 0)).DestroyObject();
+				Assert.Throws<AnalysisException>(() => new Wlan(new Version(2, 0)));
 			});
 		}
 

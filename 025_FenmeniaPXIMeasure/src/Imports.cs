@@ -1161,7 +1161,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_PowerVsFreq_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* freq, double* power, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_PowerVsFreq_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int length);
+        public static extern int afMeasureGenericDll_PowerVsFreq_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int length);
 
         //int afMeasureGenericDll_SpectrumMaskPowerVsFreq_GetTraceLength (afMeasure_Handle_t handle, int* length);
         [DllImport("afMeasureGenericDll.dll")]
@@ -1173,7 +1173,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_SpectrumMaskPowerVsFreq_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* freq, double* power, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_SpectrumMaskPowerVsFreq_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int length);
+        public static extern int afMeasureGenericDll_SpectrumMaskPowerVsFreq_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int length);
 
 
         //int afMeasureGenericDll_SpectrumMaskRefVsFreq_GetTraceLength (afMeasure_Handle_t handle, int* length);
@@ -1212,7 +1212,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_EvmVsSymbol_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* symbol, double* evm, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_EvmVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] evm, int length);
+        public static extern int afMeasureGenericDll_EvmVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] evm, int length);
 
         //int afMeasureGenericDll_PhaseErrorVsSymbol_GetTraceLength (afMeasure_Handle_t handle, int* length);
         [DllImport("afMeasureGenericDll.dll")]
@@ -1224,7 +1224,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_PhaseErrorVsSymbol_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* symbol, double* phErr, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_PhaseErrorVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] phErr, int length);
+        public static extern int afMeasureGenericDll_PhaseErrorVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] phErr, int length);
 
         //int afMeasureGenericDll_MagnitudeErrorVsSymbol_GetTraceLength (afMeasure_Handle_t handle, int* length);
         [DllImport("afMeasureGenericDll.dll")]
@@ -1236,7 +1236,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_MagnitudeErrorVsSymbol_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* symbol, double* magErr, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_MagnitudeErrorVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] magErr, int length);
+        public static extern int afMeasureGenericDll_MagnitudeErrorVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] magErr, int length);
 
         //int afMeasureGenericDll_Ccdf_GetTraceLength (afMeasure_Handle_t handle, int* length);
         [DllImport("afMeasureGenericDll.dll")]
@@ -1264,7 +1264,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_CapturePowerVsTime_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* time, double* power, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_CapturePowerVsTime_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int length);
+        public static extern int afMeasureGenericDll_CapturePowerVsTime_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int length);
 
         //int afMeasureGenericDll_FskRefVsSymbol_GetTraceLength (afMeasure_Handle_t handle, int* length);
         [DllImport("afMeasureGenericDll.dll")]
@@ -1284,7 +1284,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_FskMeasVsSymbol_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* symbol, double *fskMeas, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_FskMeasVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] fskMeas, int length);
+        public static extern int afMeasureGenericDll_FskMeasVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] fskMeas, int length);
 
         //int afMeasureGenericDll_FskErrorVsSymbol_GetTraceLength (afMeasure_Handle_t handle, int* length);
         [DllImport("afMeasureGenericDll.dll")]
@@ -1296,7 +1296,7 @@ namespace Fenmenia.PXI.Measure
 
         //int afMeasureGenericDll_FskErrorVsSymbol_GetTraceValue (afMeasure_Handle_t handle, afMeasure_ResultType resultType, double* symbol, double *fskError, int length);
         [DllImport("afMeasureGenericDll.dll")]
-        public static extern int afMeasureGenericDll_FskErrorVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] fskError, int length);
+        public static extern int afMeasureGenericDll_FskErrorVsSymbol_GetTraceValue(IntPtr handle, Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] symbol, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] fskError, int length);
 
         //int afMeasureGenericDll_Audio_Frequency_Get (afMeasure_Handle_t handle, afMeasure_Audio_Channel channel, double* frequency);
         [DllImport("afMeasureGenericDll.dll")]

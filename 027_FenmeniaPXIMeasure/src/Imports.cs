@@ -621,7 +621,7 @@ namespace Fenmenia.PXI.Measure
         /// several iterations instead of the latest result.
         /// </summary>
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_PowerVsFreq_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 points);
+        public static extern Int32 afMeasureSpectrum2Dll_PowerVsFreq_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] power, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
         public static extern Int32 afMeasureSpectrum2Dll_AverageSpectralPower_Get(IntPtr handle, out float averagePower);
@@ -649,7 +649,7 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureSpectrum2Dll_NoiseMarker_GetTrace(IntPtr handle, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_NoiseMarker_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 points);
+        public static extern Int32 afMeasureSpectrum2Dll_NoiseMarker_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] power, Int32 points);
 
         /// <summary>
         /// Size acpResults from ACP_GetResultsLength. SizeParamIndex 2 refers to numResults here,
@@ -702,7 +702,7 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureSpectrum2Dll_Mask_PowerVsFreq_GetTrace(IntPtr handle, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 length);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_Mask_PowerVsFreq_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 length);
+        public static extern Int32 afMeasureSpectrum2Dll_Mask_PowerVsFreq_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] freq, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] power, Int32 length);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
         public static extern Int32 afMeasureSpectrum2Dll_Mask_RefVsFreq_GetTraceLength(IntPtr handle, out Int32 length);
@@ -717,7 +717,7 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureSpectrum2Dll_PowerVsTime_GetTrace(IntPtr handle, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_PowerVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 points);
+        public static extern Int32 afMeasureSpectrum2Dll_PowerVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] power, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
         public static extern Int32 afMeasureSpectrum2Dll_FreqVsTime_GetTraceLength(IntPtr handle, out Int32 length);
@@ -726,7 +726,7 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureSpectrum2Dll_FreqVsTime_GetTrace(IntPtr handle, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_FreqVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, Int32 points);
+        public static extern Int32 afMeasureSpectrum2Dll_FreqVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] freq, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
         public static extern Int32 afMeasureSpectrum2Dll_PhaseVsTime_GetTraceLength(IntPtr handle, out Int32 length);
@@ -738,7 +738,7 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureSpectrum2Dll_PhaseVsTime_GetTrace(IntPtr handle, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_PhaseVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] freq, Int32 points);
+        public static extern Int32 afMeasureSpectrum2Dll_PhaseVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] freq, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
         public static extern Int32 afMeasureSpectrum2Dll_ZeroSpan_GetTraceLength(IntPtr handle, out Int32 length);
@@ -747,7 +747,7 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureSpectrum2Dll_ZeroSpan_GetTrace(IntPtr handle, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_ZeroSpan_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 points);
+        public static extern Int32 afMeasureSpectrum2Dll_ZeroSpan_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] power, Int32 points);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
         public static extern Int32 afMeasureSpectrum2Dll_Ccdf_GetTraceLength(IntPtr handle, out Int32 length);
@@ -766,7 +766,7 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureSpectrum2Dll_CapturePowerVsTime_GetTrace(IntPtr handle, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 length);
 
         [DllImport("afMeasureSpectrum2Dll.dll")]
-        public static extern Int32 afMeasureSpectrum2Dll_CapturePowerVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] Double[] power, Int32 length);
+        public static extern Int32 afMeasureSpectrum2Dll_CapturePowerVsTime_GetTraceValue(IntPtr handle, Fenmenia.PXI.Measure.Common.ResultType resultType, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] time, [In, Out, MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] Double[] power, Int32 length);
 
         /// <summary>
         /// IData and QData are filled sample by sample. Size both from

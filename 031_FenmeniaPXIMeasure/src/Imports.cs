@@ -1137,8 +1137,8 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureCdma2000RDll_Acpr_GetTraceValue(
             IntPtr handle,
             [In] ResultType resultType,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] freq,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] power,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] freq,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] power,
             Int32 length);
 
         /// <summary>
@@ -1161,8 +1161,8 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureCdma2000RDll_PowerVsFreq_GetTraceValue(
             IntPtr handle,
             [In] ResultType resultType,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] freq,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] power,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] freq,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] power,
             Int32 length);
 
         /// <summary>
@@ -1184,8 +1184,8 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureCdma2000RDll_CapturePowerVsTime_GetTraceValue(
             IntPtr handle,
             [In] ResultType resultType,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] time,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] power,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] time,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] power,
             Int32 length);
 
         [ DllImport("afMeasureCdma2000RDll.dll", CallingConvention=CallingConvention.Winapi) ]
@@ -1204,8 +1204,8 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureCdma2000RDll_ModAcc_CodeDomainPowerI_GetTraceValue(
             IntPtr handle,
             [In] ResultType resultType,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] channel,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] idata,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] channel,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] idata,
             Int32 length);
 
         [ DllImport("afMeasureCdma2000RDll.dll", CallingConvention=CallingConvention.Winapi) ]
@@ -1224,8 +1224,8 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureCdma2000RDll_ModAcc_CodeDomainPowerQ_GetTraceValue(
             IntPtr handle,
             [In] ResultType resultType,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] channel,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] qdata,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] channel,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] qdata,
             Int32 length);
 
         [ DllImport("afMeasureCdma2000RDll.dll", CallingConvention=CallingConvention.Winapi) ]
@@ -1244,8 +1244,8 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureCdma2000RDll_ModAcc_CodeDomainErrorI_GetTraceValue(
             IntPtr handle,
             [In] ResultType resultType,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] channel,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] idata,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] channel,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] idata,
             Int32 length);
 
         [ DllImport("afMeasureCdma2000RDll.dll", CallingConvention=CallingConvention.Winapi) ]
@@ -1264,8 +1264,8 @@ namespace Fenmenia.PXI.Measure
         public static extern Int32 afMeasureCdma2000RDll_ModAcc_CodeDomainErrorQ_GetTraceValue(
             IntPtr handle,
             [In] ResultType resultType,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] channel,
-            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=3)] Double[] qdata,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] channel,
+            [In,Out][MarshalAs(UnmanagedType.LPArray, SizeParamIndex=4)] Double[] qdata,
             Int32 length);
 
         /// <summary>

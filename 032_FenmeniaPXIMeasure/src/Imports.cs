@@ -429,7 +429,7 @@ namespace Fenmenia.PXI.Measure
 
         // SpectralMask_PreDefined_Get
         [DllImport("afMeasureWManOfdmaDll.dll")]
-        public static extern int afMeasureWManOfdmaDll_SpectralMask_PreDefined_Get(nint handle, WManOfdmaBandwidth bandwidth, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] maskFreqs, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] float[] maskLevels, int numMaskPoints);
+        public static extern int afMeasureWManOfdmaDll_SpectralMask_PreDefined_Get(nint handle, WManOfdmaBandwidth bandwidth, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] maskFreqs, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] float[] maskLevels, int numMaskPoints);
 
         // SpectralMask_NumPreDefinedPoints_Get
         [DllImport("afMeasureWManOfdmaDll.dll")]
@@ -1037,7 +1037,7 @@ namespace Fenmenia.PXI.Measure
 
         // CapturePowerVsTime_GetTraceValue
         [DllImport("afMeasureWManOfdmaDll.dll")]
-        public static extern int afMeasureWManOfdmaDll_CapturePowerVsTime_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] time, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int points);
+        public static extern int afMeasureWManOfdmaDll_CapturePowerVsTime_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] time, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int points);
 
         // ModAcc_Constellation_GetTraceLength
         [DllImport("afMeasureWManOfdmaDll.dll")]
@@ -1081,7 +1081,7 @@ namespace Fenmenia.PXI.Measure
 
         // ModAcc_EvmVsSymbol_GetTraceValue
         [DllImport("afMeasureWManOfdmaDll.dll")]
-        public static extern int afMeasureWManOfdmaDll_ModAcc_EvmVsSymbol_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] symbol, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] evm, int points);
+        public static extern int afMeasureWManOfdmaDll_ModAcc_EvmVsSymbol_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] symbol, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] evm, int points);
 
         // ModAcc_EvmRmsVsCarrier_GetTraceLength
         [DllImport("afMeasureWManOfdmaDll.dll")]
@@ -1101,7 +1101,7 @@ namespace Fenmenia.PXI.Measure
 
         // ModAcc_SpectralFlatness_GetTraceValue
         [DllImport("afMeasureWManOfdmaDll.dll")]
-        public static extern int afMeasureWManOfdmaDll_ModAcc_SpectralFlatness_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] carrier, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int points);
+        public static extern int afMeasureWManOfdmaDll_ModAcc_SpectralFlatness_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] carrier, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int points);
 
         // ModAcc_SpectralFlatnessLowerLimit_GetTraceLength
         [DllImport("afMeasureWManOfdmaDll.dll")]
@@ -1129,7 +1129,7 @@ namespace Fenmenia.PXI.Measure
 
         // ModAcc_ClockErrorVsTime_GetTraceValue
         [DllImport("afMeasureWManOfdmaDll.dll")]
-        public static extern int afMeasureWManOfdmaDll_ModAcc_ClockErrorVsTime_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] time, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] clockError, int points);
+        public static extern int afMeasureWManOfdmaDll_ModAcc_ClockErrorVsTime_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] time, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] clockError, int points);
 
         // RawSpectrum_GetTraceLength
         [DllImport("afMeasureWManOfdmaDll.dll")]
@@ -1141,7 +1141,7 @@ namespace Fenmenia.PXI.Measure
 
         // RawSpectrum_GetTraceValue
         [DllImport("afMeasureWManOfdmaDll.dll")]
-        public static extern int afMeasureWManOfdmaDll_RawSpectrum_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freq, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int points);
+        public static extern int afMeasureWManOfdmaDll_RawSpectrum_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freq, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int points);
 
         // SpectrumForMask_GetTraceLength
         [DllImport("afMeasureWManOfdmaDll.dll")]
@@ -1153,7 +1153,7 @@ namespace Fenmenia.PXI.Measure
 
         // SpectrumForMask_GetTraceValue
         [DllImport("afMeasureWManOfdmaDll.dll")]
-        public static extern int afMeasureWManOfdmaDll_SpectrumForMask_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] freq, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] double[] power, int points);
+        public static extern int afMeasureWManOfdmaDll_SpectrumForMask_GetTraceValue(nint handle, ResultType resultType, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] freq, [In(), Out(), MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 4)] double[] power, int points);
 
         // SpectralMask_GetTraceLength
         [DllImport("afMeasureWManOfdmaDll.dll")]

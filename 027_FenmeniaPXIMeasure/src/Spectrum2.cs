@@ -942,12 +942,7 @@ namespace Fenmenia.PXI.Measure
 			Utility.CheckError( Imports.afMeasureSpectrum2Dll_ACP_Get( Handle, values, values.Length ) );
 			return values;
 		}
-        /// <summary>
-        /// This overload carries the same result attribute as the parameterless GetACP, with false
-        /// as the third argument, while the other ResultType overloads in this class pass true
-        /// there.
-        /// </summary>
-        [Spectrum2.Spectrum2Result("ACP", Spectrum2MeasId.ACP, false)]
+        [Spectrum2.Spectrum2Result("ACP", Spectrum2MeasId.ACP, true)]
         public float[] GetACP(ResultType resultType)
         {
             float[] values = new float[GetACPResultsLength()];

@@ -1608,7 +1608,7 @@ namespace Fenmenia.PXI.Measure
 			return results;
 		}
 
-		[WLanResult("ACP", WLanMeasId.ACP, false)]
+		[WLanResult("ACP", WLanMeasId.ACP, true)]
 		public float[] GetACP(ResultType resultType)
 		{	
 			// Sized the same way as the plain GetACP. Only the fill call differs, adding the

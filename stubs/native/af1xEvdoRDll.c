@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for af1xEvdoRDll.dll, the maker's 1xEV-DO reverse link analysis DLL, which is not
- * to be had (shared/DESIGN.md 3.1): exports the functions that the 001 wrapper calls. Not the maker's code.
+ * to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.1xEvdoR wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #define DLL "af1xEvdoRDll"

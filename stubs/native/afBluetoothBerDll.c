@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afBluetoothBerDll.dll, the maker's Bluetooth BER analysis DLL, which is not to
- * be had (shared/DESIGN.md 3.1): exports the functions that the 003 wrapper calls. Not the maker's code.
+ * be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.BluetoothBer wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #define DLL "afBluetoothBerDll"

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afBluetoothDll.dll, the maker's Bluetooth analysis DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 002 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.Bluetooth wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #define DLL "afBluetoothDll"

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afCDMA2000RDll.dll, the maker's cdma2000 reverse link analysis DLL, which is
- * not to be had (shared/DESIGN.md 3.1): exports the functions that the 004 wrapper calls. Not the maker's code.
+ * not to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.Cdma2000R wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #define DLL "afCDMA2000RDll"

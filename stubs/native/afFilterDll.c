@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afFilterDll.dll, the maker's filter DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 006 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.Filter wrapper calls. Not the maker's code.
  * ApplyFilter passes the input through, writing as many output samples as the output arrays hold
  * (Blocksize), and records the input block; the results describe that block. The filter
  * coefficients are NumberOfFilterCoeffs ones.

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afGenericDll.dll, the maker's generic modulation analysis DLL, which is not to
- * be had (shared/DESIGN.md 3.1): exports the functions that the 007 wrapper calls. Not the maker's code.
+ * be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.Generic wrapper calls. Not the maker's code.
  *
  * Settings are stored and handed back; results are the recorded block's N and P; bits per symbol,
  * symbol mappings and constellation points follow the modulation type; the availability queries

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afLteTddDll.dll, the maker's LTE-TDD analysis DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 008 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.LteTdd wrapper calls. Not the maker's code.
  */
 #include <stdlib.h>
 #include "standin.h"

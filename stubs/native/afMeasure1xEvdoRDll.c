@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasure1xEvdoRDll.dll, the maker's 1xEV-DO reverse link measurement DLL, which
- * is not to be had (shared/DESIGN.md 3.1): exports the functions that the 021 wrapper calls. Not the
+ * is not to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.1xEvdoR wrapper calls. Not the
  * maker's code. The simulated device and its capture are the core's (si_measure_start).
  */
 #include "standin.h"

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureBluetoothDll.dll, the maker's Bluetooth measurement DLL, which is not
- * to be had (shared/DESIGN.md 3.1): exports the functions that the 022 wrapper calls. Not the maker's code.
+ * to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.Bluetooth wrapper calls. Not the maker's code.
  *
  * The simulated device is the shared one of standin.c: a capture of SI_CAPTURE_N samples of a tone
  * at the reference level (the DUT output level) less the input loss, a centre-frequency (DUT output

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureCdma2000RDll.dll, the maker's cdma2000 reverse link measurement DLL,
- * which is not to be had (shared/DESIGN.md 3.1): exports the functions that the 031 wrapper calls. Not
+ * which is not to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.Cdma2000R wrapper calls. Not
  * the maker's code. The simulated device and its capture are the core's (si_measure_start).
  */
 #include "standin.h"

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureFSTDll.dll, the maker's FST measurement DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 024 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.FST wrapper calls. Not the maker's code.
  *
  * The simulated device drives the assigned signal generator and digitizer over a list of steps.
  * What this file adds to the shared core (standin.c):

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureGenericDll.dll, the maker's generic modulation measurement DLL, which
- * is not to be had (shared/DESIGN.md 3.1): exports the functions that the 025 wrapper calls. Not the
+ * is not to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.Generic wrapper calls. Not the
  * maker's code.
  *
  * The simulated device is the shared one of standin.c: a capture of SI_CAPTURE_N samples of a tone

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureSpectrum2Dll.dll, the maker's Spectrum2 measurement DLL, which is not
- * to be had (shared/DESIGN.md 3.1): exports the functions that the 027 wrapper calls. Not the
+ * to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.Spectrum2 wrapper calls. Not the
  * maker's code.
  */
 #include "standin.h"

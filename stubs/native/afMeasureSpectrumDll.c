@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureSpectrumDll.dll, the maker's spectrum measurement DLL, which is not to
- * be had (shared/DESIGN.md 3.1): exports the functions that the 026 wrapper calls. Not the maker's code.
+ * be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.Spectrum wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #include <stdint.h>

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureTdscdmaDll.dll, the maker's TD-SCDMA measurement DLL, which is not to
- * be had (shared/DESIGN.md 3.1): exports the functions that the 028 wrapper calls. Not the maker's code.
+ * be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.Tdscdma wrapper calls. Not the maker's code.
  *
  * The simulated device is the shared one of standin.c: a capture of SI_CAPTURE_N samples of a tone
  * at the reference level (the uplink level) less the input loss, a centre-frequency conflict outside

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureWLanDll.dll, the maker's WLAN measurement DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 029 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.WLan wrapper calls. Not the maker's code.
  *
  * The simulated device is the shared one of standin.c: a capture of SI_CAPTURE_N samples of a tone
  * at the reference level less the input loss, a centre-frequency conflict outside 0 to 6 GHz.

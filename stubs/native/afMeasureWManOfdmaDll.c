@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afMeasureWManOfdmaDll.dll, the maker's WiMAX OFDMA measurement DLL, which is not
- * to be had (shared/DESIGN.md 3.1): exports the functions that the 032 wrapper calls. Not the maker's
+ * to be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Measure.WManOfdma wrapper calls. Not the maker's
  * code.
  *
  * The simulated device is the shared one of standin.c: a capture of SI_CAPTURE_N samples of a tone

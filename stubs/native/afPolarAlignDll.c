@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afPolarAlignDll.dll, the maker's polar alignment analysis DLL, which is not to
- * be had (shared/DESIGN.md 3.1): exports the functions that the 009 wrapper calls. Not the maker's
+ * be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.PolarAlign wrapper calls. Not the maker's
  * code. The analysed block is cut into Step_Total steps of Step_Length samples; each step that fits
  * in the block is a valid step, and its power is that part's mean power P.
  */

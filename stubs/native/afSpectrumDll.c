@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afSpectrumDll.dll, the maker's spectrum analysis DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 010 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.Spectrum wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #include <math.h>

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afTdscdmaBerDll.dll, the maker's TD-SCDMA BER analysis DLL, which is not to be
- * had (shared/DESIGN.md 3.1): exports the functions that the 012 wrapper calls. Not the maker's code.
+ * had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.TdscdmaBer wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #define DLL "afTdscdmaBerDll"

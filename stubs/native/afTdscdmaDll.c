@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afTdscdmaDll.dll, the maker's TD-SCDMA analysis DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 011 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.Tdscdma wrapper calls. Not the maker's code.
  */
 #include "standin.h"
 #include <stdlib.h>

@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afUmtsDownlinkDll.dll, the maker's UMTS downlink analysis DLL, which is not to
- * be had (shared/DESIGN.md 3.1): exports the functions that the 013 wrapper calls. Not the maker's
+ * be had (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.UmtsDownlink wrapper calls. Not the maker's
  * code. The autodetected channels are the configured ones; per-slot and per-region arrays hold at
  * most the stand-in's own count (slots analysed = mask regions = N).
  */

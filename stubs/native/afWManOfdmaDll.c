@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afWManOfdmaDll.dll, the maker's WiMAX OFDMA analysis DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 015 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.WManOfdma wrapper calls. Not the maker's code.
  *
  * Settings are stored and handed back; results are the recorded block's N and P. Downlink and uplink
  * zones are kept per id (list "DL_Zones" / "UL_Zones"), their bursts per zone (list "DL_Bursts" /

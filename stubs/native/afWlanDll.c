@@ -1,6 +1,6 @@
 /*
  * Plain stand-in for afWlanDll.dll, the maker's WLAN analysis DLL, which is not to be had
- * (shared/DESIGN.md 3.1): exports the functions that the 014 wrapper calls. Not the maker's code.
+ * (shared/DESIGN.md 3.1): exports the functions that the Fenmenia.PXI.Analysis.Wlan wrapper calls. Not the maker's code.
  * AnalyseMIMO takes objects that each hold an analysed block (one per antenna) and keeps on each of
  * them the set's results: per antenna (channel) and per stream (stream k = the block of object k)
  * the block's power P, and the channel matrix element (antenna a, stream s) as the least-squares

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace Fenmenia.PXI.Tests
 {
-	/// <summary>The four Maestro UI plug-ins (017 Bluetooth, 019 UmtsDownlink, 020 WLan, 030 LteUplink) as the host uses them.</summary>
+	/// <summary>The four Maestro UI plug-ins (Bluetooth, UmtsDownlink, WLan, LteUplink) as the host uses them.</summary>
 	[Collection("Forms")]
 	public class MaestroUIPluginTests
 	{

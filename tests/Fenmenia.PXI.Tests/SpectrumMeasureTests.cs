@@ -26,7 +26,11 @@ namespace Fenmenia.PXI.Tests
 		[Fact]
 		public void LoadsTheDllOnceWithPathAndMinimumVersion()
 		{
-			Isolated.Run(() => Assert.Equal("Version 1.0.0.0 is less than required: 2.0", Assert.Throws<MeasurementException>(() => new Spectrum(new Version(2, 0))).Message));
+			Isolated.Run(() =>
+			{
+				Assert.Equal("Version 1.0.0.0 is less than required: 2.0", Assert.Throws<MeasurementException>(() => new Spectrum(new Version(2, 0))).Message);
+				Assert.Throws<MeasurementException>(() => new Spectrum(new Version(2, 0)));
+			});
 			Isolated.Run(() => Assert.StartsWith("Cannot load", Assert.Throws<MeasurementException>(() => new Spectrum("nowhere/afMeasureSpectrumDll.dll")).Message));
 			Isolated.Run(() => Assert.Equal(new Version(1, 0, 0, 0),
 				new Spectrum(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "afMeasureSpectrumDll.dll"), new Version(1, 0, 0, 0)).GetVersion()));
